@@ -209,17 +209,12 @@ namespace DaldaRen.LUCDUXClient
 
         /// <summary>
         /// Recomputes from _plot1 rather than from the event args, so AODRatio stays selected
-        /// whatever the user picks. If the combined value is unchanged, as when the user toggles
-        /// only AODRatio on the chart, nothing is raised.
+        /// whatever the user picks. DataView raises the change once; if the combined value is
+        /// unchanged, as when the user toggles only AODRatio on the chart, nothing is raised.
         /// </summary>
         void OnSelectedAlgorithmsChanged(object sender, SelectedAlgrithmsChangedEventArgs e)
         {
-            var old = this.SelectedAlgrithms;
             this.SelectedAlgrithms = _plot1.SelectedAlgrithms | Algrithm.AODRatio;
-            if (old != this.SelectedAlgrithms)
-            {
-                NotifySelectedAlgrithmsChanged();
-            }
         }
     }
 }

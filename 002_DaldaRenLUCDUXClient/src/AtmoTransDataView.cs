@@ -144,18 +144,13 @@ namespace DaldaRen.LUCDUXClient
         }
 
         /// <summary>
-        /// Recomputes the combined selection and notifies only on a real change. Example: if the
-        /// first chart goes from Mpl1 to Mpl1 | AtmoTrans, the combined value stays Mpl1 |
-        /// AtmoTrans and no notification is sent.
+        /// Recomputes the combined selection; DataView notifies once, and only on a real change.
+        /// Example: if the first chart goes from Mpl1 to Mpl1 | AtmoTrans, the combined value
+        /// stays Mpl1 | AtmoTrans and no notification is sent.
         /// </summary>
         private void OnSelectedAlgorithmsChanged(object sender, SelectedAlgrithmsChangedEventArgs e)
         {
-            Algrithm algBefor = SelectedAlgrithms;
             SelectedAlgrithms = _plot1.SelectedAlgrithms | Algrithm.AtmoTrans;
-            if (algBefor != SelectedAlgrithms)
-            {
-                NotifySelectedAlgrithmsChanged();
-            }
         }
     }
 }

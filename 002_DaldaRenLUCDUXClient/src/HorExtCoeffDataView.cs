@@ -28,6 +28,24 @@ namespace DaldaRen.LUCDUXClient
         }
 
         /// <summary>
+        /// Finds both charts; the view requests what either chart has selected.
+        /// </summary>
+        public override void OnApplyTemplate()
+        {
+            _plotCurve = Template.FindName("PART_CurvePlot", this) as LidarDataChartControl;
+            _plotHorExtCoeff = Template.FindName("PART_PlotHorExtCoeff", this) as LidarDataChartControl;
+            if (_plotCurve != null) _plotCurve.SelectedAlgorithmsChanged += OnSelectedAlgorithmsChanged;
+            if (_plotHorExtCoeff != null) _plotHorExtCoeff.SelectedAlgorithmsChanged += OnSelectedAlgorithmsChanged;
+            OnSelectedAlgorithmsChanged(this, null);
+        }
+
+        private void OnSelectedAlgorithmsChanged(object sender, SelectedAlgrithmsChangedEventArgs e)
+        {
+            SelectedAlgrithms = (_plotCurve != null ? _plotCurve.SelectedAlgrithms : Algrithm.None)
+                | (_plotHorExtCoeff != null ? _plotHorExtCoeff.SelectedAlgrithms : Algrithm.None);
+        }
+
+        /// <summary>
         /// This view ignores raw data changes and load progress. Only the begin, end and
         /// computed-result hooks reach the charts.
         /// </summary>

@@ -1,0 +1,104 @@
+/*
+ * A chart of calculated data: an AlgrithmSelector chooses the algorithms, and each block of
+ * calculated data added for a chosen algorithm becomes one line of (range, value) points on MainPlot.
+ */
+using System;
+using System.Data.Linq;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using DaldaRen.Controls.WPF;
+using DaldaRen.Tools;
+using Microsoft.Research.DynamicDataDisplay.DataSources;
+
+namespace DaldaRen.LUCDUXClient
+{
+    public enum SectorDataGraphDisplayMode
+    {
+        Horizontal,
+        Vertical,
+        RecentDatas,
+    }
+
+    public class LidarDataChartControl : Control
+    {
+        public static readonly DependencyProperty SelectedAlgrithmsProperty =
+            DependencyProperty.Register("SelectedAlgrithms", typeof(Algrithm), typeof(LidarDataChartControl), new FrameworkPropertyMetadata(Algrithm.None));
+        public static readonly DependencyProperty SelectedRawDataProperty =
+            DependencyProperty.Register("SelectedRawData", typeof(LidarRawData), typeof(LidarDataChartControl), new FrameworkPropertyMetadata(null));
+
+        static LidarDataChartControl()
+        {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(LidarDataChartControl), new FrameworkPropertyMetadata(typeof(LidarDataChartControl)));
+        }
+
+        public LidarDataChartControl()
+        {
+            Selector.SelectedAlgrithmsChanged += (s, e) =>
+            {
+                SelectedAlgrithms = Selector.SelectedAlgrithms;
+                if (SelectedAlgorithmsChanged != null)
+                    SelectedAlgorithmsChanged(this, new SelectedAlgrithmsChangedEventArgs { SelectedValue = SelectedAlgrithms });
+            };
+        }
+
+        public event EventHandler<SelectedAlgrithmsChangedEventArgs> SelectedAlgorithmsChanged;
+
+        public Plotter2DEx MainPlot { get; } = new Plotter2DEx();
+
+        public AlgrithmSelector Selector { get; } = new AlgrithmSelector();
+
+        public Algrithm[] AvailableAlgrithms
+        {
+            get { return Selector.AvailableAlgrithms; }
+            set { Selector.AvailableAlgrithms = value; }
+        }
+
+        public Algrithm SelectedAlgrithms
+        {
+            get { return (Algrithm)GetValue(SelectedAlgrithmsProperty); }
+            set { SetValue(SelectedAlgrithmsProperty, value); }
+        }
+
+        public LidarRawData SelectedRawData
+        {
+            get { return (LidarRawData)GetValue(SelectedRawDataProperty); }
+            set { SetValue(SelectedRawDataProperty, value); }
+        }
+
+        public bool IsLoading { get; private set; }
+
+        public void OnLoading()
+        {
+            IsLoading = true;
+        }
+
+        public void OnEndLoading()
+        {
+            IsLoading = false;
+        }
+
+        public void OnLoadingCaculatedDataBegin()
+        {
+            IsLoading = true;
+            foreach (var line in MainPlot.Children.OfType<LineGraphEx>().ToList())
+                MainPlot.Children.Remove(line);
+        }
+
+        public void OnLoadingCaculatedDataEnd()
+        {
+            IsLoading = false;
+        }
+
+        /// <summary>
+        /// 添加一条廓线：第 i 个值位于距离 (i + 1) * resolution
+        /// </summary>
+        public void AddData(Algrithm algrithm, DateTime dt, Binary data, double pitch, double heading, double resolution)
+        {
+            var values = data.ToFloatArray();
+            var source = new ObservableDataSource<Point>(values.Select((v, i) => new Point((i + 1) * resolution, v)));
+            source.SetXYMapping(p => p);
+            MainPlot.Children.Add(new LineGraphEx { DataSource = source, Tag = algrithm, ToolTip = dt });
+        }
+    }
+}
