@@ -22,14 +22,14 @@ namespace DaldaRen.Controls.WPF
     public class OpacityConfigPanel : Control { }
 
     /// <summary>
-    /// 可编辑的文本框
+    /// 可编辑的文本框：TextValue 为其文本，IsEditing 为假时只读
     /// </summary>
     public class EditBox : TextBox
     {
         public static readonly DependencyProperty TextValueProperty =
-            DependencyProperty.Register("TextValue", typeof(string), typeof(EditBox), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+            DependencyProperty.Register("TextValue", typeof(string), typeof(EditBox), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnTextValuePropertyChanged));
         public static readonly DependencyProperty IsEditingProperty =
-            DependencyProperty.Register("IsEditing", typeof(bool), typeof(EditBox), new FrameworkPropertyMetadata(false));
+            DependencyProperty.Register("IsEditing", typeof(bool), typeof(EditBox), new FrameworkPropertyMetadata(true, OnIsEditingPropertyChanged));
 
         public string TextValue
         {
@@ -41,6 +41,24 @@ namespace DaldaRen.Controls.WPF
         {
             get { return (bool)GetValue(IsEditingProperty); }
             set { SetValue(IsEditingProperty, value); }
+        }
+
+        protected override void OnTextChanged(TextChangedEventArgs e)
+        {
+            base.OnTextChanged(e);
+            TextValue = Text;
+        }
+
+        private static void OnTextValuePropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
+        {
+            var box = (EditBox)sender;
+            if (box.Text != (string)args.NewValue)
+                box.Text = (string)args.NewValue;
+        }
+
+        private static void OnIsEditingPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
+        {
+            ((EditBox)sender).IsReadOnly = !(bool)args.NewValue;
         }
     }
 }

@@ -1,9 +1,5 @@
-using CefSharp;
-using CefSharp.WinForms;
-using DaldaRen.Communication;
 using DaldaRen.Tools;
 using Microsoft.Research.DynamicDataDisplay;
-using PointwiseMeasurementDevice;
 using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;

@@ -223,6 +223,7 @@ namespace PMTracerRemoter
             if (_dataLoader != null)
             {
                 _dataLoader.Dignostic = PMTracerRemoter.Properties.Settings.Default.Dignostic;
+                _dataLoader.ExtinctionCoefficientMethod = (ExtMethod)PMTracerRemoter.Properties.Settings.Default.DefaultExtMethod;
                 ret = true;
                 // Created without a due time, so it never fires until StartQueryRTData calls
                 // Change.

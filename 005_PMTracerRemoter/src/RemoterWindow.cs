@@ -1,4 +1,3 @@
-using CefSharp;
 using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Client.Projection;
@@ -512,6 +511,7 @@ namespace PMTracerRemoter
         private void TerminalPanelCloud_DoConnectPMT(object sender, RequestAccessPMTEventArgs e)
         {
             Remoter.Instance.EndPoint = _wanRemoter;
+            Remoter.Instance.PMTName = e.PMTName;
             // A failed automatic login falls back to the interactive login dialog. Cancelling it
             // aborts the connect without enabling the remoter.
             if (_wanRemoter.Login() != MXClient.ERROR_CODE.ERR_NONE)
@@ -537,6 +537,7 @@ namespace PMTracerRemoter
         private void TerminalPanelLAN_DoConnectPMT(object sender, DoConnectPMTEventArgs e)
         {
             Remoter.Instance.EndPoint = _lanRemoter;
+            Remoter.Instance.Address = e.PMTConnectString;
             Properties.Settings.Default.TerminalAddress = Remoter.Instance.Address;
             Properties.Settings.Default.Save();
             Remoter.Instance.EnableActive = true;
@@ -902,6 +903,110 @@ namespace PMTracerRemoter
             Remoter.Instance.DataLoader.LoadCaculatedDataAsync(e.SelectedValue, new DateTimeRange { Min = DateTime.Now.AddDays(-1), Max = DateTime.Now });
         }
 
+        /// <summary>
+        /// Builds the fixed-mode data view that RemoveFixView tears down: it shows the Remoter's
+        /// live data through its loader, and a download or an algorithm change reloads it.
+        /// </summary>
+        private void SetupFixView()
+        {
+            itemProjection.Visibility = Visibility.Visible;
+            itemFixedTimeSpan.Visibility = Visibility.Visible;
+            projectionSelector.ItemsSource = Enum.GetValues(typeof(GraphProjection));
+
+            _fixDetectDataView = new RunningParamsDataView();
+            _fixDetectDataView.DataLoader = Remoter.Instance.DataLoader;
+            _fixDetectDataView.RawDatas = Remoter.Instance.RawDatas;
+            _fixDetectDataView.EnergyFactor = SelectedEnergy / 20f;
+            _fixDetectDataView.SetBinding(DataView.UseFactorForEnergyProperty, new Binding("UseFactorForEnergy") { Source = this });
+            _fixDetectDataView.SetBinding(DataView.GraphProjectionProperty, new Binding("SelectedItem") { Source = projectionSelector });
+            _fixDetectDataView.SelectedAlgrithmsChanged += FixDetectDataView_SelectedAlgrithmsChanged;
+
+            DataQueryBeginOperation = FixedViewDataLoader_OnDataQueryBegin;
+            DataQueryEndOperation = FixedViewDataLoader_OnDataQueryEnd;
+            RuntimeDataQueryRespondOperation = FixedViewDataLoader_RuntimeDataQueryRespond;
+            _fixViewDocker.Children.Add(_fixDetectDataView);
+        }
+
+        /// <summary>
+        /// Builds the scan views that ClearMapView tears down: the sector heatmap and its cursor on
+        /// the map, the scan square, the palette, opacity and detail panels, and the vertical
+        /// section in a draggable panel over the map.
+        /// </summary>
+        private void SetupMapView()
+        {
+            itemScanCaculatedDataType.Visibility = Visibility.Visible;
+            _colorSampler = new PalettePanel();
+            _opacityConfigPanel = new OpacityConfigPanel();
+            _areaWavePanel = new AreaUI.DataDetailPanel();
+            _areaWavePanelContainner = new DraggablePanel { Content = _areaWavePanel };
+            _stackRightBottom.Children.Add(_areaWavePanelContainner);
+            _stackRightBottom.Children.Add(_colorSampler);
+            _stackRightBottom.Children.Add(_opacityConfigPanel);
+            if (sanCaculatedDataTypeSelector.ItemsSource == null)
+            {
+                sanCaculatedDataTypeSelector.ItemsSource = new[] { Algrithm.ExtinctionCoefficient, Algrithm.AerosolExtinctionCoefficient, Algrithm.Visibility, Algrithm.ParticulateMassConcentrationME, Algrithm.HorizontalPolarizationRatio, Algrithm.Sum };
+                sanCaculatedDataTypeSelector.SelectedIndex = 0;
+            }
+            _colorSampler.Palette.Range = GetRangeByAlgrithm((Algrithm)sanCaculatedDataTypeSelector.SelectedItem);
+
+            _scanDataGraph = CreateSectorDataGraph(SectorDataGraphDisplayMode.Horizontal);
+            _scanDataGraph.SetBinding(SectorDataGraph.EnableRangeLimitProperty, new Binding("IsChecked") { Source = _cbxEnalbeRangeLimitation });
+            _scanDataGraph.SetBinding(SectorDataGraph.RangeLimitationProperty, new Binding("Text") { Source = _txtLimitation });
+            _scanDataPlottor = new BL::Plotter2D();
+            _scanDataPlottor.Children.Add(_scanDataGraph);
+            _scanDataCursorPlottor = new BL::Plotter2D();
+            _scanDataGraphCursor = new AreaUI.SectorDataCursor { Graph = _scanDataGraph, Plotter = _scanDataCursorPlottor };
+            _scanDataGraphCursorLine = new AreaUI.SectorDataCursorSegment { DataCursor = _scanDataGraphCursor };
+            _scanDataCursorPlottor.Children.Add(_scanDataGraphCursorLine);
+            _scanDataCursorPlottor.Children.Add(_scanDataGraphCursor);
+            _scanDataGraphCursor.SelectedDataChanged += DataGraphCursor_SelectedDataChanged;
+            _scanDataGraphCursor.SelectedRawDataChanged += DataGraphCursor_SelectedRawDataChanged;
+
+            _scanViewControl = new ScanViewControl();
+            _scanViewControl.SetBinding(ScanViewControl.ScanFromProperty, new Binding("FirstPoint.X") { Source = this });
+            _scanViewControl.SetBinding(ScanViewControl.ScanToProperty, new Binding("LastPoint.X") { Source = this });
+            _scanViewControl.SetBinding(ScanViewControl.PitchProperty, new Binding("FirstPoint.Y") { Source = this });
+            _scanViewControl.SetBinding(ScanViewControl.LocationProperty, new Binding("UnitLocation") { Source = Remoter.Instance });
+            _scanViewControl.SetBinding(ScanViewControl.UseMarsProjectionProperty, new Binding("UseMarsProjection") { Source = this });
+
+            _elementsLayer.Children.Add(_scanDataPlottor);
+            _elementsLayer.Children.Add(_scanViewControl);
+            _elementsLayer.Children.Add(_scanDataCursorPlottor);
+            _map.ExtentChanging += Map_ExtentChanging;
+            _map.ExtentChanged += Map_ExtentChanged;
+            UpdatePlotterDomain();
+
+            _verticalDataHeatmap = CreateSectorDataGraph(SectorDataGraphDisplayMode.Vertical);
+            _verticalScanDataPlotter = new Plotter2DEx();
+            _verticalDataGraphCursor = new AreaUI.SectorDataCursor { Graph = _verticalDataHeatmap, Plotter = _verticalScanDataPlotter };
+            _verticalDataGraphCursorLine = new AreaUI.SectorDataCursorSegment { DataCursor = _verticalDataGraphCursor };
+            _verticalScanDataPlotter.Children.Add(_verticalDataHeatmap);
+            _verticalScanDataPlotter.Children.Add(_verticalDataGraphCursorLine);
+            _verticalScanDataPlotter.Children.Add(_verticalDataGraphCursor);
+            _verticalDataGraphCursor.SelectedDataChanged += DataGraphCursor_SelectedDataChanged;
+            _verticalDataGraphCursor.SelectedRawDataChanged += DataGraphCursor_SelectedRawDataChanged;
+            _verticalScanDataContainner = new DraggablePanel { Content = _verticalScanDataPlotter, Width = 400, Height = 240 };
+            _canvasForDraggablePanel = new Canvas();
+            _canvasForDraggablePanel.Children.Add(_verticalScanDataContainner);
+            _mapView.Children.Add(_canvasForDraggablePanel);
+
+            DataQueryBeginOperation = MapViewDataLoader_OnDataQueryBegin;
+            DataQueryEndOperation = MapViewDataLoader_OnDataQueryEnd;
+            RuntimeDataQueryRespondOperation = MapViewDataLoader_RuntimeDataQueryRespond;
+            InitTools();
+        }
+
+        private SectorDataGraph CreateSectorDataGraph(SectorDataGraphDisplayMode mode)
+        {
+            var graph = new SectorDataGraph { DisplayMode = mode, Palette = _colorSampler.Palette };
+            graph.DataLoader = Remoter.Instance.DataLoader;
+            graph.RawDatas = Remoter.Instance.RawDatas;
+            graph.SetBinding(SectorDataGraph.ScanInfoProperty, new Binding("CurrentScan") { Source = Remoter.Instance });
+            graph.SetBinding(SectorDataGraph.AlgrithmProperty, new Binding("SelectedItem") { Source = sanCaculatedDataTypeSelector });
+            graph.SetBinding(SectorDataGraph.UseMarsProjectionProperty, new Binding("UseMarsProjection") { Source = this });
+            return graph;
+        }
+
         private void RemoveFixView()
         {
             if (_fixDetectDataView != null)
@@ -985,7 +1090,7 @@ namespace PMTracerRemoter
                 _scanDataGraphCursor.SelectedDataChanged -= DataGraphCursor_SelectedDataChanged;
                 _scanDataGraphCursor.SelectedRawDataChanged -= DataGraphCursor_SelectedRawDataChanged;
                 _scanDataGraphCursor.Graph = null;
-                _scanDataGraphCursorLine.Cursor = null;
+                _scanDataGraphCursorLine.DataCursor = null;
 
                 _elementsLayer.Children.Remove(_scanDataPlottor);
                 _elementsLayer.Children.Remove(_scanViewControl);
@@ -1048,7 +1153,7 @@ namespace PMTracerRemoter
                 _verticalDataHeatmap.Palette = null;
 
                 _verticalDataGraphCursor.Graph = null;
-                _verticalDataGraphCursorLine.Cursor = null;
+                _verticalDataGraphCursorLine.DataCursor = null;
 
                 _canvasForDraggablePanel = null;
                 _verticalScanDataContainner = null;

@@ -184,4 +184,11 @@ namespace PMTracerRemoter
             
         }
     }
+    /// <summary>
+    /// Carries the terminal address typed into the host box (host, or host:port) for a LAN connect request.
+    /// </summary>
+    public class DoConnectPMTEventArgs : EventArgs
+    {
+        public string PMTConnectString { get; set; }
+    }
 }

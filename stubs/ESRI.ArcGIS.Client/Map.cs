@@ -9,6 +9,8 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using ESRI.ArcGIS.Client.Geometry;
 
+[assembly: XmlnsDefinition("http://schemas.esri.com/arcgis/client/2009", "ESRI.ArcGIS.Client")]
+
 namespace ESRI.ArcGIS.Client
 {
     public class ExtentEventArgs : EventArgs
@@ -22,6 +24,11 @@ namespace ESRI.ArcGIS.Client
         public string ID { get; set; }
         public event EventHandler<EventArgs> InitializationFailed;
         public Exception InitializationFailure { get; protected set; }
+
+        /// <summary>
+        /// Called by the map once it is loaded.
+        /// </summary>
+        public virtual void Initialize() { }
 
         protected void OnInitializationFailed(Exception ex)
         {
@@ -73,6 +80,15 @@ namespace ESRI.ArcGIS.Client
     public class Map : Control
     {
         private Envelope _extent = new Envelope(-20037508.34, -20037508.34, 20037508.34, 20037508.34);
+
+        public Map()
+        {
+            Loaded += (s, e) =>
+            {
+                foreach (var layer in Layers)
+                    layer.Initialize();
+            };
+        }
 
         public LayerCollection Layers { get; } = new LayerCollection();
 

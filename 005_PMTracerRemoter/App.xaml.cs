@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace PMTracerRemoter
+{
+    public partial class App : Application
+    {
+    }
+}
