@@ -7,7 +7,8 @@ namespace DaldaRen.Tools
 {
     /// <summary>
     /// The local map tile cache: the folder registered as LocalMapPath under HKLM\SOFTWARE\AVORS
-    /// (the one the main window clears of old map folders), else "Maps" beside the program; each
+    /// (the one the main window clears of old map folders), else Maps in the user's local
+    /// application data; each
     /// tile source keeps its tiles in a folder of its own there.
     /// </summary>
     public static class TileRequest
@@ -23,7 +24,7 @@ namespace DaldaRen.Tools
                     path = key.GetValue("LocalMapPath") as string;
             }
             if (string.IsNullOrEmpty(path))
-                path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Maps");
+                path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PMTracerRemoter", "Maps");
             Directory.CreateDirectory(path);
             LocalPath = path;
         }

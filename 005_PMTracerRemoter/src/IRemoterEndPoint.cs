@@ -21,7 +21,7 @@ namespace PMTracerRemoter
         {
             if (ex is TimeoutException)
                 return XError.ConnectTimeout;
-            if (ex is CommunicationException || ex is ObjectDisposedException)
+            if (ex is CommunicationException || ex is ObjectDisposedException || ex is System.Net.Sockets.SocketException)
                 return XError.WireConnectFailure;
             return XError.Unknown;
         }

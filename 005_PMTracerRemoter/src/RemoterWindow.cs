@@ -165,8 +165,8 @@ namespace PMTracerRemoter
             // attached. The call applies the initial tile source and projection choice.
             MapSource_SelectionChanged(null, null); // 首次强制初始化为默认值
 
-            CommandBindings.Add(new CommandBinding(StartAcquisition, StartAcquisitionExcuted));
-            CommandBindings.Add(new CommandBinding(StopAcquisition, StopAcquisitionExcuted));
+            CommandBindings.Add(new CommandBinding(StartAcquisition, StartAcquisitionExcuted, DeviceCommand_CanExecute));
+            CommandBindings.Add(new CommandBinding(StopAcquisition, StopAcquisitionExcuted, DeviceCommand_CanExecute));
 
             _modeSwitch.RequestNormalMode += ModeSwitch_RequestNormalMode;
             _modeSwitch.RequestOnBoardMode += ModeSwitch_RequestOnBoardMode;
@@ -184,7 +184,16 @@ namespace PMTracerRemoter
                 // disables it.
                 if (e.NewState == default(DaldaRen.Tools.RemoterState) && !Remoter.Instance.EnableActive)
                     tabItemWANEndpoint.IsEnabled = true;
+                CommandManager.InvalidateRequerySuggested();
             }));
+        }
+
+        /// <summary>
+        /// Start and stop are offered only while a lidar is connected.
+        /// </summary>
+        void DeviceCommand_CanExecute(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = Remoter.Instance.ConnectingState == DaldaRen.Tools.RemoterState.Idle;
         }
 
         private void Instance_PMTCloudConnectingStateChanged(object sender, PMTCloudConnectingStateChangedEventArgs e)
