@@ -45,7 +45,7 @@ namespace AreaUI
         }
 
         /// <summary>
-        /// Moves of under 10 between two known locations are ignored; a change to or from null, and
+        /// Moves of under 10 m between two known locations are ignored; a change to or from null, and
         /// the call from OnApplyTemplate, always refresh.
         /// </summary>
         private void OnLocationChanged(GeoLocation oldLoc, GeoLocation newLoc)
@@ -54,7 +54,7 @@ namespace AreaUI
             if (oldLoc != null && newLoc != null)
             {
                 //如果距离小于10m
-                if (GeoHelper.GetDistance(oldLoc, newLoc) < 10)
+                if (GeoHelper.GetDistance(oldLoc, newLoc) * 1000 < 10)
                     return;
             }
             //异步更新GPS坐标与定位

@@ -245,7 +245,7 @@ namespace DaldaRen.LUCDUXClient
             var dlg = new Microsoft.Win32.SaveFileDialog();
             dlg.Title = "保存文件";
             dlg.DefaultExt = "cpf";
-            dlg.Filter = "*.cpf|反演参数配置文件";
+            dlg.Filter = "反演参数配置文件|*.cpf";
             dlg.CheckPathExists = true;
             // With AddExtension and DefaultExt, a name typed without an extension is saved with
             // .cpf added.

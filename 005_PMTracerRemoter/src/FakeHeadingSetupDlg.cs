@@ -1,4 +1,4 @@
-using System.Globalization;
+using AreaUI;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -9,7 +9,7 @@ namespace PMTracerRemoter
     /// </summary>
     public class FakeHeadingSetupDlg : Window
     {
-        private readonly TextBox _heading = new TextBox { Margin = new Thickness(4), Width = 120 };
+        private readonly HeadingAdjustControl _heading = new HeadingAdjustControl { Margin = new Thickness(4), Width = 160 };
         private readonly TextBlock _message = new TextBlock { Margin = new Thickness(4) };
 
         public FakeHeadingSetupDlg()
@@ -20,10 +20,7 @@ namespace PMTracerRemoter
             var ok = new Button { Content = "设置", Margin = new Thickness(4), IsDefault = true };
             ok.Click += (s, e) =>
             {
-                float heading;
-                if (!float.TryParse(_heading.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out heading))
-                    _message.Text = "航向无效";
-                else if (Remoter.Instance.SetFakeHeadingOnInit(heading))
+                if (Remoter.Instance.SetFakeHeadingOnInit(_heading.Angle))
                     DialogResult = true;
                 else
                     _message.Text = "设置失败";
@@ -34,7 +31,7 @@ namespace PMTracerRemoter
             panel.Children.Add(ok);
             panel.Children.Add(new Button { Content = "取消", Margin = new Thickness(4), IsCancel = true });
             Content = panel;
-            Loaded += (s, e) => _heading.Text = Remoter.Instance.GetFakeHeadingOnInit().ToString(CultureInfo.CurrentCulture);
+            Loaded += (s, e) => _heading.Angle = Remoter.Instance.GetFakeHeadingOnInit();
         }
     }
 }
