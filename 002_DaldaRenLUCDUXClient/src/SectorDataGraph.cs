@@ -112,7 +112,7 @@ namespace DaldaRen.LUCDUXClient
                 if (UseMarsProjection)
                 {
                     var p = GPSToMars.ToMars(_scan.Location);
-                    var p1 = _prj.FromGeographic(new MapPoint(p.Longitude, _scan.Location.Latitude)) as MapPoint;
+                    var p1 = _prj.FromGeographic(new MapPoint(p.Longitude, p.Latitude)) as MapPoint;
                     _centerPoint = new Point(p1.X, p1.Y);
                 }
                 else
