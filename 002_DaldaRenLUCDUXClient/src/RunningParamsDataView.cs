@@ -55,6 +55,12 @@ namespace DaldaRen.LUCDUXClient
             // The legend bindings below read SelectedData on this view, so this link from the data
             // chart drives all seven legend values.
             this.SetBinding(DataView.SelectedDataProperty, new Binding { Source = this._dataChart, Path = new PropertyPath("SelectedRawData") });
+            // The view requests what the data chart has selected, like its sibling views.
+            if (this._dataChart != null)
+            {
+                this._dataChart.SelectedAlgorithmsChanged += (sender, e) => SelectedAlgrithms = this._dataChart.SelectedAlgrithms;
+                SelectedAlgrithms = this._dataChart.SelectedAlgrithms;
+            }
             this._temperatureChart = this.Template.FindName("PART_TemperatureChart", this) as Plotter2DEx;
             this._humidityChart=this.Template.FindName("PART_HumidityChart", this) as Plotter2DEx;
             this._atomPressureChart=this.Template.FindName("PART_AtomPressureChart",this) as Plotter2DEx;
