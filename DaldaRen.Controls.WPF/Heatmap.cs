@@ -26,6 +26,7 @@ namespace DaldaRen.Controls.WPF
         private readonly List<Point[]> _points = new List<Point[]>();
         private readonly List<double[]> _values = new List<double[]>();
         private int _suspended;
+        private double[,] _data;
 
         public event EventHandler DataChanged;
 
@@ -42,11 +43,14 @@ namespace DaldaRen.Controls.WPF
         {
             get
             {
-                var data = new double[Width, Height];
-                for (int i = 0; i < Width; i++)
-                    for (int h = 0; h < Height && h < _values[i].Length; h++)
-                        data[i, h] = _values[i][h];
-                return data;
+                if (_data == null)
+                {
+                    _data = new double[Width, Height];
+                    for (int i = 0; i < Width; i++)
+                        for (int h = 0; h < Height && h < _values[i].Length; h++)
+                            _data[i, h] = _values[i][h];
+                }
+                return _data;
             }
         }
 
@@ -55,6 +59,7 @@ namespace DaldaRen.Controls.WPF
             _points.Add(points);
             _values.Add(values);
             Height = Math.Max(Height, points.Length);
+            _data = null;
             OnChanged();
         }
 
@@ -63,6 +68,7 @@ namespace DaldaRen.Controls.WPF
             _points.Clear();
             _values.Clear();
             Height = 0;
+            _data = null;
             OnChanged();
         }
 
