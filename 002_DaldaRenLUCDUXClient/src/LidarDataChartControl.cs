@@ -66,28 +66,28 @@ namespace DaldaRen.LUCDUXClient
             set { SetValue(SelectedRawDataProperty, value); }
         }
 
-        public bool IsLoading { get; private set; }
-
+        /// <summary>
+        /// Raw data loading changes nothing on this chart, which shows calculated data only.
+        /// </summary>
         public void OnLoading()
         {
-            IsLoading = true;
         }
 
         public void OnEndLoading()
         {
-            IsLoading = false;
         }
 
+        /// <summary>
+        /// A new calculation replaces the lines of the previous one.
+        /// </summary>
         public void OnLoadingCaculatedDataBegin()
         {
-            IsLoading = true;
             foreach (var line in MainPlot.Children.OfType<LineGraphEx>().ToList())
                 MainPlot.Children.Remove(line);
         }
 
         public void OnLoadingCaculatedDataEnd()
         {
-            IsLoading = false;
         }
 
         /// <summary>
