@@ -58,6 +58,23 @@ namespace AreaUI
             RawDatas = new ObservableDataSource<LidarRawData>();
         }
 
+        /// <summary>
+        /// Finds the map, the plotter over it and the sample label layer, and follows the map's
+        /// extent and its tile layer's failure.
+        /// </summary>
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            Map = Template.FindName("PART_Map", this) as Map;
+            _plotter = Template.FindName("PART_Plotter", this) as Plotter2D;
+            _sampleLablesLayer = Template.FindName("PART_SampleLableLayer", this) as GraphicsLayer;
+            _targetsLayer = Map.Layers["targetsLayer"] as GraphicsLayer;
+            _scanSampleSymbol = FindResource("ScanSampleSymbol") as ESRI.ArcGIS.Client.Symbols.MarkerSymbol;
+            Map.ExtentChanged += map_ExtentChanged;
+            Map.ExtentChanging += map_ExtentChanging;
+            Map.Layers["mapLayer"].InitializationFailed += DataGraphView_InitializationFailed;
+        }
+
         public DataLoader DataLoader
         {
             get { return _dataLoader; }
@@ -236,14 +253,14 @@ namespace AreaUI
         }
 
         /// <summary>
-        /// The style applies only when the layer keyed "mapLayer" is a GoogleMapTileLayer; for any
+        /// The style applies only when the layer keyed "mapLayer" is a MapTileLayer; for any
         /// other layer type it has no effect.
         /// </summary>
         private void OnMapStyleChanged(MapStyle type)
         {
-            if (Map.Layers["mapLayer"] is DaldaRen.Tools.GoogleMapTileLayer)
+            if (Map.Layers["mapLayer"] is DaldaRen.Tools.MapTileLayer)
             {
-                (Map.Layers["mapLayer"] as DaldaRen.Tools.GoogleMapTileLayer).MapStyle = type;
+                (Map.Layers["mapLayer"] as DaldaRen.Tools.MapTileLayer).MapStyle = type;
             }
         }
 
@@ -503,7 +520,7 @@ namespace AreaUI
                 foreach (var item in Map.ContextMenu.Items)
                 {
                     MenuItem menuItem = item as MenuItem;
-                    PMTAnalasysTool.Scan2DLiveTool tool = menuItem.Tag as PMTAnalasysTool.Scan2DLiveTool;
+                    PMTracerRemoter.Scan2DLiveTool tool = menuItem.Tag as PMTracerRemoter.Scan2DLiveTool;
 
                     tool.IsEnable = false;
                 }

@@ -61,7 +61,11 @@ namespace ESRI.ArcGIS.Client.Geometry
         public override Envelope Extent { get { return this; } }
     }
 
-    public class PointCollection : ObservableCollection<MapPoint> { }
+    public class PointCollection : ObservableCollection<MapPoint>
+    {
+        public PointCollection() { }
+        public PointCollection(IEnumerable<MapPoint> points) : base(points) { }
+    }
 
     public class Polygon : Geometry
     {
@@ -78,6 +82,24 @@ namespace ESRI.ArcGIS.Client.Geometry
                         env.XMax = Math.Max(env.XMax, p.X); env.YMax = Math.Max(env.YMax, p.Y);
                     }
                 return env;
+            }
+        }
+    }
+}
+
+namespace ESRI.ArcGIS.Client.Geometry
+{
+    using System.Linq;
+
+    public class Polyline : Geometry
+    {
+        public ObservableCollection<PointCollection> Paths { get; } = new ObservableCollection<PointCollection>();
+        public override Envelope Extent
+        {
+            get
+            {
+                var points = Paths.SelectMany(p => p).ToList();
+                return new Envelope(points.Min(p => p.X), points.Min(p => p.Y), points.Max(p => p.X), points.Max(p => p.Y));
             }
         }
     }

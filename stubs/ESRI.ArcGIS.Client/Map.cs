@@ -155,4 +155,16 @@ namespace ESRI.ArcGIS.Client.Symbols
     {
         public ControlTemplate ControlTemplate { get; set; }
     }
+
+    public class SimpleLineSymbol : Symbol
+    {
+        public SimpleLineSymbol(System.Windows.Media.Color color, double width)
+        {
+            Color = color;
+            Width = width;
+        }
+
+        public System.Windows.Media.Color Color { get; set; }
+        public double Width { get; set; }
+    }
 }
