@@ -70,38 +70,25 @@ namespace ESRI.ArcGIS.Client.Geometry
     public class Polygon : Geometry
     {
         public ObservableCollection<PointCollection> Rings { get; } = new ObservableCollection<PointCollection>();
-        public override Envelope Extent
+        public override Envelope Extent { get { return ExtentOf(Rings); } }
+
+        internal static Envelope ExtentOf(IEnumerable<PointCollection> parts)
         {
-            get
-            {
-                var env = new Envelope(double.MaxValue, double.MaxValue, double.MinValue, double.MinValue);
-                foreach (var ring in Rings)
-                    foreach (var p in ring)
-                    {
-                        env.XMin = Math.Min(env.XMin, p.X); env.YMin = Math.Min(env.YMin, p.Y);
-                        env.XMax = Math.Max(env.XMax, p.X); env.YMax = Math.Max(env.YMax, p.Y);
-                    }
-                return env;
-            }
+            var env = new Envelope(double.MaxValue, double.MaxValue, double.MinValue, double.MinValue);
+            foreach (var part in parts)
+                foreach (var p in part)
+                {
+                    env.XMin = Math.Min(env.XMin, p.X); env.YMin = Math.Min(env.YMin, p.Y);
+                    env.XMax = Math.Max(env.XMax, p.X); env.YMax = Math.Max(env.YMax, p.Y);
+                }
+            return env;
         }
     }
-}
-
-namespace ESRI.ArcGIS.Client.Geometry
-{
-    using System.Linq;
 
     public class Polyline : Geometry
     {
         public ObservableCollection<PointCollection> Paths { get; } = new ObservableCollection<PointCollection>();
-        public override Envelope Extent
-        {
-            get
-            {
-                var points = Paths.SelectMany(p => p).ToList();
-                return new Envelope(points.Min(p => p.X), points.Min(p => p.Y), points.Max(p => p.X), points.Max(p => p.Y));
-            }
-        }
+        public override Envelope Extent { get { return Polygon.ExtentOf(Paths); } }
     }
 }
 
