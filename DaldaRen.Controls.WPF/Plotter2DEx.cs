@@ -3,13 +3,14 @@ using System.Windows;
 using System.Windows.Media;
 using Microsoft.Research.DynamicDataDisplay;
 using Microsoft.Research.DynamicDataDisplay.DataSources;
+using Microsoft.Research.DynamicDataDisplay.ViewportRestrictions;
 
 namespace DaldaRen.Controls.WPF
 {
     /// <summary>
     /// 纵向显示范围限制
     /// </summary>
-    public class VerticalRestriction
+    public class VerticalRestriction : ViewportRestriction
     {
         public VerticalRestriction(double min, double max)
         {
@@ -20,7 +21,7 @@ namespace DaldaRen.Controls.WPF
         public double Min { get; }
         public double Max { get; }
 
-        public DataRect Apply(DataRect visible)
+        public override DataRect Apply(DataRect visible)
         {
             return new DataRect(visible.XMin, Min, visible.Width, Max - Min);
         }
@@ -56,7 +57,7 @@ namespace DaldaRen.Controls.WPF
             set { SetValue(VerticalCursorValueProperty, value); }
         }
 
-        public List<VerticalRestriction> Restrictions { get; } = new List<VerticalRestriction>();
+        public List<ViewportRestriction> Restrictions { get; } = new List<ViewportRestriction>();
 
         /// <summary>
         /// 应用限制后的显示范围
