@@ -1,6 +1,7 @@
 /*
  * Hosts an AlgrithmParams object in a bindable dependency property and edits its values in a grid.
  */
+using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -25,16 +26,16 @@ namespace DaldaRen.LUCDUXClient
         }
 
         /// <summary>
-        /// One label and one text box, bound two-way, for each single-valued parameter; the tables
+        /// One label and one text box, bound two-way, for each writable single-valued parameter of the instance; the tables
         /// are edited in the overlap list of the dialog.
         /// </summary>
         void FillGrid()
         {
             uniformGrid.Children.Clear();
             if (AlgrithmParams == null) return;
-            foreach (var prop in typeof(AlgrithmParams).GetProperties())
+            foreach (var prop in typeof(AlgrithmParams).GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (prop.PropertyType.IsArray) continue;
+                if (prop.PropertyType.IsArray || !prop.CanWrite) continue;
                 uniformGrid.Children.Add(new TextBlock { Text = prop.Name, Margin = new Thickness(2) });
                 var box = new TextBox { Margin = new Thickness(2) };
                 box.SetBinding(TextBox.TextProperty, new Binding(prop.Name) { Source = AlgrithmParams, Mode = BindingMode.TwoWay });
