@@ -16,8 +16,8 @@ namespace DaldaRen.LUCDUXClient
     public enum SectorDataGraphDisplayMode
     {
         Horizontal,
+        RecentDatas = Horizontal,
         Vertical,
-        RecentDatas,
     }
 
     public class LidarDataChartControl : Control
