@@ -73,8 +73,8 @@ namespace DaldaRen.Tools
     }
 
     /// <summary>
-    /// Detect mode. PointMode, FixedMode share Fix; RobinMode, LidarScanMode share Scan;
-    /// SailingMode shares Sailing. The others belong to one part alone.
+    /// Detect mode. PointMode, FixedMode share Fix; RobinMode, LidarScanMode, TempVelocity share
+    /// Scan; Volume shares Tilt; SailingMode shares Sailing. The others belong to one part alone.
     /// </summary>
     public enum DetectMode
     {
@@ -87,8 +87,8 @@ namespace DaldaRen.Tools
         Tilt = 2,
         Sailing = 3,
         SailingMode = Sailing,
-        TempVelocity = 4,
-        Volume = 5,
+        TempVelocity = Scan,
+        Volume = Tilt,
         RosaMode = 6,
         PMTScanMode = 7,
         LostTrack = 8,

@@ -99,6 +99,32 @@ namespace PMTracerRemoter.Tests
         }
 
         [Fact]
+        public void ScanModeKeepsJustTheCurrentScansRecords()
+        {
+            var now = DateTime.Now;
+            var records = new[] { RawDataBuilder.Build(now.AddHours(-2), 100), RawDataBuilder.Build(now.AddMinutes(-30), 100), RawDataBuilder.Build(now.AddMinutes(-10), 100) };
+            var remoter = Remoter.Instance;
+            remoter.AlgrithmParams = AlgrithmParams.Default;
+            remoter.DetectParameters = new OperationParameters { DetectMode = DetectMode.Scan, Duration = 60 };
+            remoter.CurrentScan = new Scan { StartAt = now.AddHours(-1) };
+            remoter.EndPoint = new RecordsEndPoint(records);
+            try
+            {
+                remoter.ConnectingState = RemoterState.Connected;
+                Assert.True(WaitFor(() => remoter.RawDatas.Collection.LastOrDefault() == records[2]));
+                Assert.Equal(records.Skip(1), remoter.RawDatas.Collection);
+            }
+            finally
+            {
+                remoter.ConnectingState = RemoterState.Unconnected;
+                remoter.EndPoint = null;
+                remoter.CurrentScan = null;
+                remoter.RawDatas.Collection.Clear();
+                remoter.DataLoader.ClearData();
+            }
+        }
+
+        [Fact]
         public void LanConnectToAnAbsentTerminalKeepsRetryingUntilDisconnected()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
