@@ -1,6 +1,7 @@
 /*
  * A chart of calculated data: an AlgrithmSelector chooses the algorithms, and each block of
  * calculated data added for a chosen algorithm becomes one line of (range, value) points on MainPlot.
+ * Clicking near a line selects, as SelectedRawData, the record acquired at that line's time.
  */
 using System;
 using System.Data.Linq;
@@ -9,6 +10,7 @@ using System.Windows;
 using System.Windows.Controls;
 using DaldaRen.Controls.WPF;
 using DaldaRen.Tools;
+using Microsoft.Research.DynamicDataDisplay;
 using Microsoft.Research.DynamicDataDisplay.DataSources;
 
 namespace DaldaRen.LUCDUXClient
@@ -39,6 +41,16 @@ namespace DaldaRen.LUCDUXClient
                 SelectedAlgrithms = Selector.SelectedAlgrithms;
                 if (SelectedAlgorithmsChanged != null)
                     SelectedAlgorithmsChanged(this, new SelectedAlgrithmsChangedEventArgs { SelectedValue = SelectedAlgrithms });
+            };
+            // 点选廓线：离点击处最近的廓线，选中其时刻采集的原始记录（来自承载本图的数据视图）
+            MainPlot.MouseLeftButtonDown += (s, e) =>
+            {
+                var click = e.GetPosition(MainPlot.ViewportPanel);
+                var picked = MainPlot.Children.OfType<LineGraphEx>().OrderBy(line => ((ObservableDataSource<Point>)line.DataSource).Collection
+                    .Select(p => (p.DataToScreen(MainPlot.Viewport.Transform) - click).Length).DefaultIfEmpty(double.MaxValue).Min()).FirstOrDefault();
+                var view = TemplatedParent as DataView;
+                if (picked != null && view != null && view.RawDatas != null)
+                    SelectedRawData = view.RawDatas.Collection.FirstOrDefault(r => r.AcquiredAt == (DateTime)picked.ToolTip);
             };
         }
 
