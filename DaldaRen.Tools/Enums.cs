@@ -123,8 +123,8 @@ namespace DaldaRen.Tools
 
     public enum MapStyle
     {
+        Bing_Hybrid,
         Image,
         Notation,
-        Bing_Hybrid,
     }
 }
