@@ -23,6 +23,7 @@ namespace PMTracer
     {
         private readonly List<LidarRawData> _rawDatas = new List<LidarRawData>();
         private int _loadedCount;
+        private readonly object _loadLock = new object();
 
         public event EventHandler DownloadingDataBegin;
         public event EventHandler<ProgressChangedEventArgs> DownLoadingRawDataProgressChanged;
@@ -66,7 +67,8 @@ namespace PMTracer
 
         /// <summary>
         /// Computes every record acquired within the range, ends included, and raises one
-        /// CaculatedDataLoaded per record and requested algorithm that DataProcesser yields.
+        /// CaculatedDataLoaded per record and requested algorithm that DataProcesser yields,
+        /// between one LoadingCaculatedDataBegin and End; a load starts after the previous ends.
         /// </summary>
         public Task LoadCaculatedDataAsync(Algrithm algrithm, DateTimeRange range)
         {
@@ -78,34 +80,39 @@ namespace PMTracer
             var dignostic = Dignostic;
             return Task.Run(() =>
             {
-                LoadingCaculatedDataBegin?.Invoke(this, EventArgs.Empty);
-                try
+                // One load at a time: every view of this loader takes every load's events, so two
+                // loads at once would put each record into each view twice.
+                lock (_loadLock)
                 {
-                    foreach (var raw in records)
+                    LoadingCaculatedDataBegin?.Invoke(this, EventArgs.Empty);
+                    try
                     {
-                        if (param == null || raw.ChA == null) break;
-                        var result = ProcessResult.Create(raw.ChA.Length, dignostic);
-                        DataProcesser.C0(extMethod, pmMethod, raw.ChA, raw.ChB, raw.Resolution, raw.Frequency, raw.Energy, raw.Altitude,
-                            raw.Pitch, raw.Temperature, raw.AtomPressure, raw.Humidity, param, ref result, dignostic);
-                        foreach (Algrithm item in Enum.GetValues(typeof(Algrithm)))
+                        foreach (var raw in records)
                         {
-                            var data = (item & algrithm) == item ? SelectResult(item, result) : null;
-                            if (data != null)
-                                CaculatedDataLoaded?.Invoke(this, new NotifyCaculatedDataEventArgs
-                                {
-                                    Algrithm = item,
-                                    AccquiredAt = raw.AcquiredAt,
-                                    Data = data.ToBinary(),
-                                    Pitch = raw.Pitch,
-                                    Heading = raw.Heading,
-                                    Resolution = raw.Resolution,
-                                });
+                            if (param == null || raw.ChA == null) break;
+                            var result = ProcessResult.Create(raw.ChA.Length, dignostic);
+                            DataProcesser.C0(extMethod, pmMethod, raw.ChA, raw.ChB, raw.Resolution, raw.Frequency, raw.Energy, raw.Altitude,
+                                raw.Pitch, raw.Temperature, raw.AtomPressure, raw.Humidity, param, ref result, dignostic);
+                            foreach (Algrithm item in Enum.GetValues(typeof(Algrithm)))
+                            {
+                                var data = (item & algrithm) == item ? SelectResult(item, result) : null;
+                                if (data != null)
+                                    CaculatedDataLoaded?.Invoke(this, new NotifyCaculatedDataEventArgs
+                                    {
+                                        Algrithm = item,
+                                        AccquiredAt = raw.AcquiredAt,
+                                        Data = data.ToBinary(),
+                                        Pitch = raw.Pitch,
+                                        Heading = raw.Heading,
+                                        Resolution = raw.Resolution,
+                                    });
+                            }
                         }
                     }
-                }
-                finally
-                {
-                    LoadingCaculatedDataEnd?.Invoke(this, EventArgs.Empty);
+                    finally
+                    {
+                        LoadingCaculatedDataEnd?.Invoke(this, EventArgs.Empty);
+                    }
                 }
             });
         }

@@ -327,7 +327,8 @@ namespace DaldaRen.LUCDUXClient
 
         private void OnLoadingCaculatedDataBegin(object sender, EventArgs e)
         {
-            Dispatcher.BeginInvoke(new Action(() =>
+            // Waits for the dispatcher, so the heat map is empty before the load's first column.
+            Dispatcher.Invoke(new Action(() =>
             {
                 // Empties the heat map for the new load and holds its redraws until
                 // OnLoadingCaculatedDataEnd resumes them.

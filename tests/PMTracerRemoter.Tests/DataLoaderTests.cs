@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using DaldaRen.Tools;
 using DSP;
 using PMTracer;
@@ -68,6 +70,21 @@ namespace PMTracerRemoter.Tests
             results.Clear();
             loader.LoadCaculatedDataAsync(Algrithm.Visibility, new DateTimeRange { Min = DateTime.MinValue, Max = DateTime.MaxValue }).Wait();
             Assert.Empty(results);
+        }
+
+        [Fact]
+        public void LoadsAskedAtOnceRunOneAfterAnother()
+        {
+            var (loader, _) = Loaded(RawDataBuilder.Build(T0), RawDataBuilder.Build(T0.AddSeconds(1)));
+            var events = new List<string>();
+            loader.LoadingCaculatedDataBegin += (s, e) => { lock (events) events.Add("begin"); };
+            loader.CaculatedDataLoaded += (s, e) => { lock (events) events.Add(e.AccquiredAt.Second.ToString()); Thread.Sleep(100); };
+            loader.LoadingCaculatedDataEnd += (s, e) => { lock (events) events.Add("end"); };
+            var range = new DateTimeRange { Min = T0, Max = T0.AddSeconds(1) };
+
+            Task.WaitAll(loader.LoadCaculatedDataAsync(Algrithm.Visibility, range), loader.LoadCaculatedDataAsync(Algrithm.Visibility, range));
+
+            Assert.Equal(new[] { "begin", "0", "1", "end", "begin", "0", "1", "end" }, events);
         }
     }
 }
