@@ -71,6 +71,7 @@ namespace PMTracerRemoter
                 binding.ReaderQuotas = new XmlDictionaryReaderQuotas();
                 binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
                 binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+                binding.ReaderQuotas.MaxBytesPerRead = int.MaxValue;
                 binding.MaxReceivedMessageSize = int.MaxValue;
 
                 Proxy = new RemoterControlServiceClient(new InstanceContext(this), binding, new EndpointAddress(endPoint));
