@@ -156,6 +156,58 @@ namespace PMTracerRemoter.Tests
         }
 
         [Fact]
+        public void LanConnectToTheTerminalTakesOverTheUnitAndComputesItsRecords()
+        {
+            var file = System.IO.Path.GetTempFileName();
+            Serializer.ToXMLFile(new[] { RawDataBuilder.Build(DateTime.MinValue, 1000), RawDataBuilder.Build(DateTime.MinValue, 1000, extinction: 0.001) }, file);
+            var terminal = new LidarTerminal.Terminal(file, null);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var remoter = Remoter.Instance;
+            using (var host = terminal.Open(port))
+            {
+                try
+                {
+                    remoter.Address = "localhost:" + port;
+                    remoter.EndPoint = new LANRemoter();
+                    remoter.EnableActive = true;
+                    Assert.True(WaitFor(() => remoter.ConnectingState == RemoterState.Connected));
+                    Assert.Equal(terminal.ID, remoter.ID);
+                    Assert.Equal(AlgrithmParams.Default.ZMax, remoter.AlgrithmParams.ZMax);
+
+                    remoter.DetectParameters.Duration = 1;
+                    remoter.StartAcquisitionAsync();
+                    Assert.True(WaitFor(() => remoter.AcquisitionStatu.Statu == ItemStatu.Running));
+                    Thread.Sleep(2500);
+                    remoter.TimeSpan = 1;
+                    Assert.True(WaitFor(() => remoter.RawDatas.Collection.Count >= 2));
+
+                    var results = new List<NotifyCaculatedDataEventArgs>();
+                    EventHandler<NotifyCaculatedDataEventArgs> collect = (s, e) => { lock (results) results.Add(e); };
+                    remoter.DataLoader.CaculatedDataLoaded += collect;
+                    remoter.DataLoader.LoadCaculatedDataAsync(Algrithm.Sum, new DateTimeRange { Min = DateTime.Now.AddHours(-1), Max = DateTime.Now }).Wait();
+                    remoter.DataLoader.CaculatedDataLoaded -= collect;
+                    Assert.Equal(remoter.RawDatas.Collection.Take(2).Select(r => r.AcquiredAt), results.Select(r => r.AccquiredAt).OrderBy(t => t).Take(2));
+                    Assert.NotEqual(results[0].Data.ToFloatArray(), results[1].Data.ToFloatArray());
+
+                    remoter.StopAcquisitionAsync();
+                    Assert.True(WaitFor(() => remoter.AcquisitionStatu.Statu == ItemStatu.Idle));
+                }
+                finally
+                {
+                    remoter.EnableActive = false;
+                    remoter.EndPoint = null;
+                    remoter.TimeSpan = 24;
+                    remoter.RawDatas.Collection.Clear();
+                    remoter.DataLoader.ClearData();
+                    System.IO.File.Delete(file);
+                }
+            }
+        }
+
+        [Fact]
         public void CloudConnectEndsAtTheRelaysRefusal()
         {
             var remoter = Remoter.Instance;
