@@ -62,6 +62,15 @@ namespace PMTracerRemoter.Tests
             return condition();
         }
 
+        static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
         [Fact]
         public void LiveDataPolledOnConnectComesBackComputedAndPollingStopsOnDisconnect()
         {
@@ -127,10 +136,7 @@ namespace PMTracerRemoter.Tests
         [Fact]
         public void LanConnectToAnAbsentTerminalKeepsRetryingUntilDisconnected()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = FreePort();
             var remoter = Remoter.Instance;
             var states = new List<RemoterState>();
             EventHandler<ConnectingStateChangedEventArgs> record = (s, e) => { lock (states) states.Add(e.NewState); };
@@ -161,10 +167,7 @@ namespace PMTracerRemoter.Tests
             var file = System.IO.Path.GetTempFileName();
             Serializer.ToXMLFile(new[] { RawDataBuilder.Build(DateTime.MinValue, 1000), RawDataBuilder.Build(DateTime.MinValue, 1000, extinction: 0.001) }, file);
             var terminal = new LidarTerminal.Terminal(file, null);
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = FreePort();
             var remoter = Remoter.Instance;
             using (var host = terminal.Open(port))
             {
