@@ -176,8 +176,8 @@ namespace DSP
 
 
             //预先平移通道偏移位置
-            int midNoness = (int)(param.Offset) / (int)(resolution);
-            int midNoness1 = (int)(param.Offset) / (int)(resolution);
+            int midNoness = (int)(param.Offset / resolution);
+            int midNoness1 = (int)(param.Offset / resolution);
             ChA_1 = TranslationArray(ChA, midNoness);
             ChB_1 = TranslationArray(ChB, midNoness1);
             //平移结束
@@ -347,8 +347,8 @@ namespace DSP
 
 
         /// <summary>
-        /// Same limit as C2, but it also stores the per-bin SNR for diagnostics. Without Abs, a
-        /// negative signal gives NaN, and a NaN SNR also counts as below threshold.
+        /// Same limit as C2, but it also stores the per-bin SNR for diagnostics. As in C2, the
+        /// absolute value keeps a negative signal from giving NaN.
         /// </summary>
         public static void C2WithSNROut(
            float[] A1,
@@ -370,8 +370,8 @@ namespace DSP
             float currentSqrtN = (float)Math.Sqrt(freqNo);
             for (int r = (int)(100 / resolution); r < A1.Length; r++)
             {
-                SNRCHA[r] = (float)Math.Log10((A1[r] / ANoise2)) * 20;
-                SNRCHB[r] = (float)Math.Log10((B1[r] / BNoise2)) * 20;
+                SNRCHA[r] = (float)Math.Log10(Math.Abs(A1[r] / ANoise2)) * 20;
+                SNRCHB[r] = (float)Math.Log10(Math.Abs(B1[r] / BNoise2)) * 20;
 
                 if (SNRCHA[r] <= CNRHoldline || float.IsNaN(SNRCHA[r]))
                 {
@@ -480,10 +480,10 @@ namespace DSP
 
                 for (int i = 0; i < APr.Length; i++)
                 {
-                    // APr is already range-corrected, yet the tables are applied to it again here
-                    // on the same index grid.
-                    correctedA[i] = (APr[i] - APLS0[i]) / Overlap0[i];
-                    correctedB[i] = (BPr[i] - APLS1[i]) / Overlap1[i];
+                    // APr comes from the afterpulse- and overlap-corrected profiles, so the tables
+                    // are not applied again here.
+                    correctedA[i] = APr[i];
+                    correctedB[i] = BPr[i];
                 }
 
                 // Param layout: [0] start range, [1] fitted ln at start, [2] end range, [3] fitted
@@ -654,8 +654,9 @@ namespace DSP
             {
                 IMax = (int)((rMax - 1) / resolution) - 1;
             }
-            // rMax must exceed 3000 m plus one window, or the array size and the loop bound go
-            // negative or empty.
+            // rMax must exceed 3000 m plus one window; else no window is tested.
+            if (IMax - IMin < wndSize)
+                return;
             float[] LnPrArray = new float[IMax - IMin];
 
             double[] LnPrArrayD = new double[IMax - IMin];
@@ -947,7 +948,7 @@ namespace DSP
                 DZ1,
                 out T1[i],
                 out T2[i]);
-                float DZ2 = (i) * resolution;
+                float DZ2 = (i + 2) * resolution;
                 C61(temperature,
                 pitch,
                 pressure,
@@ -1176,25 +1177,22 @@ namespace DSP
             ExtAerosol[realI] = Math.Abs(F_Const0);
             for (int i = realI; i > 0; i--)
             {
-                // T1/T2 are still zero on the first step, so the first exponent is 0. The C61
-                // calls that follow fill the current pair.
-                PR1Y = (S1 - F_Const1) * (T2[i - 1] + T2[i]) * resolution;
-
+                // The C61 calls fill the current pair before the exponent uses it.
                 float DZ1 = (i + 1) * resolution;
                 C61(temperature, pitch, pressure, altitude, DZ1, out T1[i], out T2[i]);
                 float DZ2 = i * resolution;
                 C61(temperature, pitch, pressure, altitude, DZ2, out T1[i - 1], out T2[i - 1]);
+                PR1Y = (S1 - F_Const1) * (T2[i - 1] + T2[i]) * resolution;
                 ExtAerosol[i - 1] = (float)(totalABPr[i - 1] * (float)System.Math.Exp(PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / F_Const1) + (totalABPr[i] + totalABPr[i - 1] * (float)System.Math.Exp(PR1Y)) * resolution) - S1 * T1[i - 1] / F_Const1);
                 ExtAerosol[i - 1] = Math.Abs(ExtAerosol[i - 1]);
             }
             for (int i = realI; i < IMax; i++)
             {
-                PR1Y = (S1 - F_Const1) * (T2[i + 1] + T2[i]) * resolution;
-
                 float DZ1 = (i + 1) * resolution;
                 C61(temperature, pitch, pressure, altitude, DZ1, out T1[i], out T2[i]);
-                float DZ2 = (i) * resolution;
+                float DZ2 = (i + 2) * resolution;
                 C61(temperature, pitch, pressure, altitude, DZ2, out T1[i + 1], out T2[i + 1]);
+                PR1Y = (S1 - F_Const1) * (T2[i + 1] + T2[i]) * resolution;
                 ExtAerosol[i + 1] = (float)(totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / F_Const1) - (totalABPr[i] + totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y)) * resolution) - S1 * T1[i + 1] / F_Const1);
                 // No absolute value on the forward side here, so negative extinction can appear
                 // beyond the reference.
@@ -1370,6 +1368,7 @@ namespace DSP
             {
                 ExtAerosol[IMax] = ExtAerosol[IMax] + delta;
                 inumber = inumber + 1;
+                sum_Ext = 0;
                 for (int i = IMax; i > 0; i--)
                 {
                     PR1Y = (S1 - F_Const1) * (T2[i - 1] + T2[i]) * resolution;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DaldaRen.Tools;
 using DSP;
 using Xunit;
@@ -115,6 +116,65 @@ namespace PMTracerRemoter.Tests
             // Level at sea level, 15 °C and 1013 hPa the molecular extinction is 0.013711 /km.
             Assert.Equal(0.013711f, extTotal[100] - ext[100], 5);
             Assert.True(float.IsNaN(aod));
+        }
+
+        /// <summary>
+        /// Range-corrected signal of a level path at sea level, 15 °C and 1013 hPa: molecular
+        /// extinction 0.013711 /km plus a constant aerosol extinction (per metre) of lidar ratio 50.
+        /// </summary>
+        static float[] LevelSignal(int n, double aerosol)
+        {
+            const double molecular = 0.000013711;
+            var total = new float[n];
+            for (int i = 0; i < n; i++)
+                total[i] = (float)(1e6 * (molecular * 3 / (8 * Math.PI) + aerosol / 50) * Math.Exp(-2 * (molecular + aerosol) * (i + 1) * 15));
+            return total;
+        }
+
+        [Fact]
+        public void MovingSlopeRetrievesTheAerosolExtinctionTowardTheLidar()
+        {
+            var ext = new float[2000];
+            DataProcesser.F(ExtMethod.FV_MovingSlope, LevelSignal(2000, 0.0001), 15, 12000, 15, 1013, 0, 0, 50,
+                new[] { float.NaN, float.NaN, float.NaN, float.NaN }, out _, ext, new float[2000], new float[5], true);
+
+            Assert.InRange(ext[200], 0.095f, 0.105f);
+        }
+
+        [Fact]
+        public void MovingSlopeLeavesAShortProfileUncomputed()
+        {
+            var ext = new float[2000];
+            DataProcesser.F(ExtMethod.FV_MovingSlope, LevelSignal(2000, 0.0001), 15, 2500, 15, 1013, 0, 0, 50,
+                new[] { float.NaN, float.NaN, float.NaN, float.NaN }, out var aod, ext, new float[2000], new float[5], true);
+
+            Assert.Equal(new float[2000], ext);
+            Assert.Equal(0f, aod);
+        }
+
+        [Fact]
+        public void SlopeExtinctionTakesTheCorrectedProfileAsItIs()
+        {
+            const int n = 900;
+            var aPr = LevelSignal(n, 0.0001);
+            var bPr = new float[n];
+            float[] Filled(float value) => Enumerable.Repeat(value, n).ToArray();
+
+            DataProcesser.C_slop(1, Filled(1), Filled(1), Filled(0), Filled(0), aPr, bPr, 15, 12000, 15, 0, 1013, 0, out var plain, new float[5]);
+            DataProcesser.C_slop(1, Filled(0.5f), Filled(0.5f), Filled(0.1f), Filled(0.1f), aPr, bPr, 15, 12000, 15, 0, 1013, 0, out var withTables, new float[5]);
+
+            Assert.Equal(plain, withTables);
+        }
+
+        [Fact]
+        public void RangeLimitIsTheSameWithAndWithoutTheDiagnosticSnr()
+        {
+            var a1 = Enumerable.Repeat(1000f, 20).ToArray();
+            a1[8] = -1000;
+            DataProcesser.C2(a1, a1, 2500, 15, 10, 10, out var rMax, 1, 1);
+            DataProcesser.C2WithSNROut(a1, a1, 2500, 15, 1, 1, 10, 10, out var diagnosticRMax, new float[20], new float[20]);
+
+            Assert.Equal(rMax, diagnosticRMax);
         }
 
         [Fact]
