@@ -16,6 +16,7 @@ namespace DaldaRen
         private RemoterState _state = RemoterState.Disabled;
         private bool _enableActive = false;
         private XError _latestError = XError.LUCDUX_SUCCESS;
+        private Thread _activeThread;
 
         protected RemoterControlServiceClient Proxy
         {
@@ -129,7 +130,8 @@ namespace DaldaRen
             {
                 string[] hostInfo = URLString.Split(':');
                 host = hostInfo[0];
-                port = int.Parse(hostInfo[1]);
+                if (!int.TryParse(hostInfo[1], out port))
+                    return LatestError = XError.LUCDUX_INVALID_URL;
             }
             else
             {
@@ -158,6 +160,7 @@ namespace DaldaRen
                 binding.ReaderQuotas = new System.Xml.XmlDictionaryReaderQuotas();
                 binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
                 binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+                binding.ReaderQuotas.MaxBytesPerRead = int.MaxValue;
 
                 binding.MaxReceivedMessageSize = int.MaxValue;
 
@@ -206,6 +209,10 @@ namespace DaldaRen
             catch (Exception e)
             {
                 Trace.WriteLine(string.Format("[{0}]>>Disconnecting LUC ... {1} throw exception\n{2}", DateTime.Now, URLString, e.Message));
+                if (Proxy != null)
+                    Proxy.Abort();
+                Proxy = null;
+                ActiveState = RemoterState.Disabled;
             }
         }
 
@@ -321,7 +328,7 @@ namespace DaldaRen
         public void ActivingAsync()
         {
             Thread thread = new Thread( new ParameterizedThreadStart( (param)=>{
-                while (EnableActive)
+                while (EnableActive && _activeThread == Thread.CurrentThread)
                 {
                     try
                     {
@@ -340,6 +347,8 @@ namespace DaldaRen
                 }
             }) );
 
+            thread.IsBackground = true;
+            _activeThread = thread;
             thread.Start();
         }
 
@@ -363,7 +372,7 @@ namespace DaldaRen
             if( Proxy != null )
                 Proxy.EnableNotifications();
             
-            while (EnableActive)
+            while (EnableActive && _activeThread == Thread.CurrentThread)
             {
                 UpdateItemsStatu();
                 UpdateRuntimeParams();
@@ -374,6 +383,9 @@ namespace DaldaRen
                 catch { }
                 Thread.Sleep(2000);
             }
+            // Deactivated while connecting: the channel opened after Disconnect ran.
+            if (!EnableActive)
+                Disconnect();
         }
 
         public LidarMode? SetLidarMode(LidarMode mode)
@@ -395,7 +407,10 @@ namespace DaldaRen
                 if (Proxy != null)
                     Proxy.RotateTo((float)heading, (float)pitch);
             }
-            catch { }
+            catch (Exception e)
+            {
+                LatestError = TransitExceptionToError(e);
+            }
         }
         
         public void SetHeading(double heading)
@@ -405,7 +420,10 @@ namespace DaldaRen
                 if (Proxy != null)
                     Proxy.SetHeading((float)heading);
             }
-            catch { }
+            catch (Exception e)
+            {
+                LatestError = TransitExceptionToError(e);
+            }
         }
         
         public void SetPitch(double pitch)
@@ -415,7 +433,10 @@ namespace DaldaRen
                 if (Proxy != null)
                     Proxy.SetPitch((float)pitch);
             }
-            catch { }
+            catch (Exception e)
+            {
+                LatestError = TransitExceptionToError(e);
+            }
         }
 
         public float GetFakeHeadingOnInit()
