@@ -209,8 +209,8 @@ namespace DaldaRen
             catch (Exception e)
             {
                 Trace.WriteLine(string.Format("[{0}]>>Disconnecting LUC ... {1} throw exception\n{2}", DateTime.Now, URLString, e.Message));
-                if (Proxy != null)
-                    Proxy.Abort();
+                try { if (Proxy != null) Proxy.Abort(); }
+                catch { }
                 Proxy = null;
                 ActiveState = RemoterState.Disabled;
             }

@@ -26,6 +26,7 @@ namespace PMTracerRemoter
 
 		PointViewBoundaryConverter _ptvbConverter = new PointViewBoundaryConverter();
 		private int _camStateCheckInterval = 1000;
+		private bool _isCamStateChecking;
 
 		#endregion
 
@@ -204,18 +205,27 @@ namespace PMTracerRemoter
 
 		private void EnableCamStateCheck()
 		{
-			_tmCamState.Change(0, Timeout.Infinite);
+			lock (_tmCamState)
+			{
+				_isCamStateChecking = true;
+				_tmCamState.Change(0, Timeout.Infinite);
+			}
 		}
 
 		private void DisableCamStateCheck()
 		{
-			_tmCamState.Change(Timeout.Infinite, Timeout.Infinite);
+			lock (_tmCamState)
+			{
+				_isCamStateChecking = false;
+				_tmCamState.Change(Timeout.Infinite, Timeout.Infinite);
+			}
 		}
 
 		/// <summary>
 		/// Runs on a thread-pool thread, so the callback first disarms the timer to stop
-		/// overlapping polls while the camera call blocks, then re-arms it one-shot after the read;
-		/// a slow camera stretches the period rather than stacking calls.
+		/// overlapping polls while the camera call blocks, then re-arms it one-shot after the read
+		/// unless the check was disabled meanwhile; a slow camera stretches the period rather than
+		/// stacking calls.
 		/// </summary>
 		private void OnCamStateTimer(object state)
 		{
@@ -228,7 +238,9 @@ namespace PMTracerRemoter
 				ZoomRate = zr;
 			}));
 
-			_tmCamState.Change(_camStateCheckInterval, Timeout.Infinite);
+			lock (_tmCamState)
+				if (_isCamStateChecking)
+					_tmCamState.Change(_camStateCheckInterval, Timeout.Infinite);
 		}
 
 		private void Instance_ConnectingStateChanged(object sender, ConnectingStateChangedEventArgs e)

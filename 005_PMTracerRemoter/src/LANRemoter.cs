@@ -53,7 +53,8 @@ namespace PMTracerRemoter
             {
                 var components = Consumer.Address.Split(':');
                 ip = components[0];
-                port = int.Parse(components[1]);
+                if (!int.TryParse(components[1], out port))
+                    return Consumer.LatestError = XError.LUCDUX_INVALID_URL;
             }
 
 			var endPoint = string.Format("net.tcp://{0}:{1}/DCTUServices", ip, port);
@@ -74,9 +75,21 @@ namespace PMTracerRemoter
                 binding.ReaderQuotas.MaxBytesPerRead = int.MaxValue;
                 binding.MaxReceivedMessageSize = int.MaxValue;
 
+                try { if (Proxy != null) Proxy.Abort(); }
+                catch { }
                 Proxy = new RemoterControlServiceClient(new InstanceContext(this), binding, new EndpointAddress(endPoint));
 
-				Proxy.ConnectLUC();
+                try
+                {
+                    Proxy.ConnectLUC();
+                }
+                catch (Exception ex)
+                {
+                    Trace.WriteLine(ex);
+                    try { Proxy.Abort(); }
+                    catch { }
+                    return Consumer.LatestError = TransitExceptionToError(ex);
+                }
 
                 var cu = Proxy.GetCompleteInformation();
 
@@ -113,6 +126,7 @@ namespace PMTracerRemoter
             catch (Exception ex)
             {
                 Trace.WriteLine(ex);
+                Consumer.LatestError = TransitExceptionToError(ex);
             }
             return data;
         }
@@ -124,7 +138,7 @@ namespace PMTracerRemoter
 
         private void client_StartAcquireCompleted(object sender, StartAcquireCompletedEventArgs e)
         {
-            Consumer.NotifyStartAcquireFinished(e.Result);
+            Consumer.NotifyStartAcquireFinished(e.Error == null ? e.Result : TransitExceptionToError(e.Error));
         }
 
         public override void StopAcquisitionAsync()
@@ -156,6 +170,7 @@ namespace PMTracerRemoter
                 }
                 Consumer.ConnectingState = RemoterState.Unconnected;
             }));
+            thr.IsBackground = true;
             thr.Start();
         }
 
@@ -175,10 +190,9 @@ namespace PMTracerRemoter
             var err = Connect();
             if (err != XError.Success)
             {
-				if(err == XError.WireConnectFailure) 
-                    Consumer.EnableActive = false;
-                
                 Consumer.ConnectingState = RemoterState.Unconnected;
+				if(err == XError.WireConnectFailure || err == XError.LUCDUX_INVALID_URL) 
+                    Consumer.EnableActive = false;
             }
 			else
 			{
@@ -570,6 +584,8 @@ namespace PMTracerRemoter
         public void Dispose()
         {
             Deactive();
+            try { if (Proxy != null) Proxy.Abort(); }
+            catch { }
         }
     }
 }

@@ -935,7 +935,7 @@ namespace PMTracerRemoter
         }
 
         /// <summary>
-        /// Connected starts polling. Disconnected and Connecting force the acquisition status to
+        /// Connected starts polling while auto refresh is on. Disconnected and Connecting force the acquisition status to
         /// NotReady and stop polling. Other states change nothing here. Listeners are notified
         /// after polling has been started or stopped.
         /// </summary>
@@ -944,7 +944,8 @@ namespace PMTracerRemoter
             switch(newState)
             {
                 case RemoterState.Connected:
-                    StartQueryRTData();
+                    if (IsAutoRefresh)
+                        StartQueryRTData();
                     break;
                 case RemoterState.Disconnected:
                 case RemoterState.Connecting:
@@ -1213,11 +1214,14 @@ namespace PMTracerRemoter
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// Deactivates the endpoint, if one is attached.
+        /// Deactivates the endpoint, if one is attached, and releases the polling timer.
         /// </summary>
         public void Dispose()
         {
             Deactive();
+            if (_tmrForRTData != null)
+                _tmrForRTData.Dispose();
+            reLoadRequest.Close();
         }
     }
 

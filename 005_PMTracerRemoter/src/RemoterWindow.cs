@@ -1493,27 +1493,40 @@ namespace PMTracerRemoter
             // deleted recursively.
             new Thread(param =>
             {
-                var key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\AVORS");
-                if (key != null)
+                try
                 {
-                    var path = (string)key.GetValue("LocalMapPath");
-                    key.Close();
-                    var fs = System.IO.Directory.GetDirectories(path);
-                    for (int i = 0; i < fs.Length; i++)
+                    var key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\AVORS");
+                    if (key != null)
                     {
-                        int index = i;
-                        Dispatcher.BeginInvoke(new Action(() =>
+                        var path = (string)key.GetValue("LocalMapPath");
+                        key.Close();
+                        var fs = System.IO.Directory.GetDirectories(path);
+                        for (int i = 0; i < fs.Length; i++)
                         {
-                            _messagePanel.Message = string.Format("清理旧版地图文件夹 ... {0}", index + 1);
-                        }));
-                        if (fs[i].Contains("GoogleMap") || fs[i].Contains("AMap") || fs[i].Contains("BaiduMap") || fs[i].Contains("Tianditu"))
-                            continue;
-                        System.IO.Directory.Delete(fs[i],true);
+                            int index = i;
+                            Dispatcher.BeginInvoke(new Action(() =>
+                            {
+                                _messagePanel.Message = string.Format("清理旧版地图文件夹 ... {0}", index + 1);
+                            }));
+                            if (fs[i].Contains("GoogleMap") || fs[i].Contains("AMap") || fs[i].Contains("BaiduMap") || fs[i].Contains("Tianditu"))
+                                continue;
+                            System.IO.Directory.Delete(fs[i],true);
+                        }
+                        Dispatcher.BeginInvoke(new Action(() =>
+                          {
+                              _messagePanel.Message = string.Format("清理旧版地图完成 ... ");
+                          }));
                     }
+                }
+                catch (Exception ex)
+                {
+                    // A missing map path or a locked tile ends the clean-up with a message instead
+                    // of ending the program.
+                    System.Diagnostics.Trace.WriteLine(ex);
                     Dispatcher.BeginInvoke(new Action(() =>
-                      {
-                          _messagePanel.Message = string.Format("清理旧版地图完成 ... ");
-                      }));
+                    {
+                        _messagePanel.Message = string.Format("清理旧版地图失败 ... {0}", ex.Message);
+                    }));
                 }
             }).Start();
         }

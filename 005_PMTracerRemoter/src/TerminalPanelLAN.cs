@@ -56,9 +56,9 @@ namespace PMTracerRemoter
 
         void hostBox_KeyDown(object sender, KeyEventArgs e)
         {
-            // Enter connects or disconnects only when the box holds text.
+            // Enter connects or disconnects only when the box holds text and the button is enabled.
             if (e.Key == Key.Return
-                && !string.IsNullOrEmpty(hostBox.TextValue))
+                && !string.IsNullOrEmpty(hostBox.TextValue) && btnChange.IsEnabled)
                 DoChangeHost();
         }
 
@@ -86,14 +86,16 @@ namespace PMTracerRemoter
 
         static void OnIsRemoterActivedPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            ((TerminalPanelLAN)sender).UpdateState();
+            ((TerminalPanelLAN)sender).OnIsRemoterActivedChanged();
         }
         /// <summary>
-        /// The Connect/Disconnect operation state is chosen only here, when the template is
-        /// applied. Later IsRemoterActived changes go through UpdateState alone.
+        /// The Connect/Disconnect operation state is chosen here, when the template is applied and
+        /// whenever IsRemoterActived changes. Before the template exists there is nothing to update.
         /// </summary>
         void OnIsRemoterActivedChanged()
         {
+            if (btnChange == null)
+                return;
             btnChange.IsEnabled = true;
             if (IsRemoterActived)
                 VisualStateManager.GoToState(this, "Disconnect", true);
@@ -108,6 +110,8 @@ namespace PMTracerRemoter
         /// </summary>
         void UpdateState()
         {
+            if (btnChange == null)
+                return;
             switch (RemoterState)
             {
                 case RemoterState.Offline:

@@ -134,7 +134,7 @@ namespace PMTracerRemoter.Tests
         }
 
         [Fact]
-        public void LanConnectToAnAbsentTerminalKeepsRetryingUntilDisconnected()
+        public void LanConnectToAnAbsentTerminalOrAnInvalidAddressEndsTheActivation()
         {
             int port = FreePort();
             var remoter = Remoter.Instance;
@@ -147,16 +147,20 @@ namespace PMTracerRemoter.Tests
                 remoter.Address = "localhost:" + port;
                 remoter.EndPoint = new LANRemoter();
                 remoter.EnableActive = true;
-                Assert.True(WaitFor(() => remoter.LatestError == XError.WireConnectFailure));
-                Assert.Equal(RemoterState.Connecting, remoter.ConnectingState);
-
-                remoter.EnableActive = false;
+                Assert.True(WaitFor(() => !remoter.EnableActive));
+                Assert.Equal(XError.WireConnectFailure, remoter.LatestError);
                 Assert.Equal(RemoterState.Unconnected, remoter.ConnectingState);
                 Assert.DoesNotContain(RemoterState.Connected, states);
+
+                remoter.Address = "localhost:port";
+                remoter.EnableActive = true;
+                Assert.True(WaitFor(() => !remoter.EnableActive));
+                Assert.Equal(XError.LUCDUX_INVALID_URL, remoter.LatestError);
             }
             finally
             {
                 remoter.ConnectingStateChanged -= record;
+                remoter.EnableActive = false;
                 remoter.EndPoint = null;
             }
         }
