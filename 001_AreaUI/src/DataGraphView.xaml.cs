@@ -146,13 +146,13 @@ namespace AreaUI
         /// <summary>
         /// On wrap-around the normalized extent can come back as a polygon of two rings. The
         /// minimum is taken from ring 0 and the maximum from ring 1, seeded from NaN so the first
-        /// point always wins. Only the raw envelope e is applied to the plotter below.
+        /// point always wins. That envelope, else the raw one, is applied to the plotter below.
         /// </summary>
         private void UpdatePlotterDomain(Envelope e)
         {
             if (Map.Extent != null)
             {
-                Envelope env = null;
+                Envelope env = e;
                 if (Map.WrapAroundIsActive)
                 {
                     ESRI.ArcGIS.Client.Geometry.Geometry modGeometry = ESRI.ArcGIS.Client.Geometry.Geometry.NormalizeCentralMeridian(e);
@@ -185,8 +185,8 @@ namespace AreaUI
 
                 // Pins the plotter to the map extent and sets its visible data rectangle to the
                 // same bounds, so graph coordinates line up with map coordinates.
-                ElementLayer.SetEnvelope(_plotter, e);
-                _plotter.Visible = new DataRect(e.XMin, e.YMin, e.Width, e.Height);
+                ElementLayer.SetEnvelope(_plotter, env);
+                _plotter.Visible = new DataRect(env.XMin, env.YMin, env.Width, env.Height);
             }
         }
 
@@ -460,9 +460,9 @@ namespace AreaUI
         {
             // Loader events may be raised off the UI thread, so graphic and attribute updates are
             // marshalled through the Dispatcher.
+            _caculatedLoaded = 0;
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                _caculatedLoaded = 0;
                 // One progress graphic is created lazily and reused for both download and
                 // processing, so the layer holds at most one such marker.
                 if (_symbol == null)
@@ -595,10 +595,9 @@ namespace AreaUI
                                 // outline. With three corners the array holds four points.
                                 mapPoints = new MapPoint[] { bingPoint1, bingPoint2, bingPoint3, bingPoint1 };
                                 polyline.Paths.Add(new ESRI.ArcGIS.Client.Geometry.PointCollection(mapPoints));
-                                // The label is placed at the plain mean of the closed array, so
-                                // the repeated first corner counts twice. For corners at X 0, 3
-                                // and 6 the label X is (0+3+6+0)/4 = 2.25, not 3.
-                                label.Geometry = new MapPoint(mapPoints.Average(m => m.X), mapPoints.Average(m => m.Y));
+                                // The label is placed at the mean of the corners, skipping the
+                                // repeated first one. For corners at X 0, 3 and 6 the label X is 3.
+                                label.Geometry = new MapPoint(mapPoints.Skip(1).Average(m => m.X), mapPoints.Skip(1).Average(m => m.Y));
                             }
                             else if (readStr.Length == 12)
                             {
@@ -617,7 +616,7 @@ namespace AreaUI
 
                                 mapPoints = new MapPoint[] { bingPoint1, bingPoint2, bingPoint3, bingPoint4, bingPoint1 };
                                 polyline.Paths.Add(new ESRI.ArcGIS.Client.Geometry.PointCollection(mapPoints));
-                                label.Geometry = new MapPoint(mapPoints.Average(m => m.X), mapPoints.Average(m => m.Y));
+                                label.Geometry = new MapPoint(mapPoints.Skip(1).Average(m => m.X), mapPoints.Skip(1).Average(m => m.Y));
                             }
                             else
                             {

@@ -45,36 +45,48 @@ namespace AreaUI
         }
 
         /// <summary>
-        /// Moves of under 10 m between two known locations are ignored; a change to or from null, and
+        /// Moves of under 10 m from the location last shown are ignored; a change to or from null, and
         /// the call from OnApplyTemplate, always refresh.
         /// </summary>
         private void OnLocationChanged(GeoLocation oldLoc, GeoLocation newLoc)
         {
-           //判断新位置与老位置的距离
-            if (oldLoc != null && newLoc != null)
+           //判断新位置与上次刷新位置的距离
+            if (oldLoc != null && newLoc != null && _refreshedLoc != null)
             {
                 //如果距离小于10m
-                if (GeoHelper.GetDistance(oldLoc, newLoc) * 1000 < 10)
+                if (GeoHelper.GetDistance(_refreshedLoc, newLoc) * 1000 < 10)
                     return;
             }
+            _refreshedLoc = newLoc;
             //异步更新GPS坐标与定位
             BackgroundWorker bgMethods = new BackgroundWorker();
             // The coordinate text and the decoded place name are built on a worker thread;
-            // UpdateLocationInfo hands the result to the UI thread.
+            // UpdateLocationInfo hands the result to the UI thread. Only the latest location's
+            // result is kept, so an older decode that ends later does not overwrite it.
             bgMethods.DoWork += (sender,e) =>
             {
+                string gpsString;
                 if (newLoc == null)
-                    _gpsString = "NO GPS";
+                    gpsString = "NO GPS";
                 else
-                    _gpsString = GeoHelper.GetLocationStringFormat(newLoc);
+                    gpsString = GeoHelper.GetLocationStringFormat(newLoc);
                 
-                _locInfoString = GeoDecode.DecodeFromGPS(newLoc,"YOUR_GEODECODE_API_KEY");
+                var locInfoString = GeoDecode.DecodeFromGPS(newLoc,"YOUR_GEODECODE_API_KEY");
+                lock (_locInfoLock)
+                {
+                    if (newLoc != _refreshedLoc)
+                        return;
+                    _gpsString = gpsString;
+                    _locInfoString = locInfoString;
+                }
                 UpdateLocationInfo();
             };
             bgMethods.RunWorkerAsync();
         }
         private string _gpsString = "";
         private string _locInfoString = "";
+        private GeoLocation _refreshedLoc;
+        private readonly object _locInfoLock = new object();
         private void UpdateLocationInfo()
         {
             // Before the template is applied there is no text block, so nothing is shown;

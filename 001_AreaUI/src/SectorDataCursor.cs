@@ -70,7 +70,7 @@ namespace AreaUI
         public override void OnApplyTemplate()
         {
             // The rotation is created here, so UpdateCursorVisual and FindData do nothing until
-            // the template is applied; this flag guards that.
+            // the template is applied; this flag guards that, and both run once it is.
             _bTemplated = true;
             _handle = Template.FindName("PART_HANDLE", this) as FrameworkElement;
            
@@ -81,6 +81,7 @@ namespace AreaUI
             RenderTransformOrigin = new Point(0.5, 0.5);
 
             UpdateCursorVisual();
+            FindData();
         }
 
         /// <summary>
