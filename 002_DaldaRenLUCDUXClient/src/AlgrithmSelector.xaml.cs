@@ -149,8 +149,8 @@ namespace DaldaRen.LUCDUXClient
         }
 
         /// <summary>
-        /// Only ticks items whose bit overlaps the selection; items outside it keep their current
-        /// state. Updates are suspended so these ticks do not feed back into OnSelectedChanged, and
+        /// Ticks the items whose bit overlaps the selection and unticks the others. Updates are
+        /// suspended so these ticks do not feed back into OnSelectedChanged, and
         /// SelectedAlgrithmsChanged is raised once per call, after resuming.
         /// </summary>
         void OnSelectedAlgrithmsChanged()
@@ -158,10 +158,7 @@ namespace DaldaRen.LUCDUXClient
             SuspendChange();
             foreach (AlgrithmItem i in selectorList.Items)
             {
-                if ((i.Algrithm & SelectedAlgrithms) != Algrithm.None)
-                {
-                    i.Selected = true;
-                }
+                i.Selected = (i.Algrithm & SelectedAlgrithms) != Algrithm.None;
             }
             ResumeChange();
             if (SelectedAlgrithmsChanged != null)

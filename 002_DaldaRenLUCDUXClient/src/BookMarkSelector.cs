@@ -3,8 +3,8 @@
  * deletes them through a BookmarkCommandsProvider. Each instance creates its own Load, Create and
  * Delete routed commands, exposes them as properties the template can bind to, and handles them in
  * its own CommandBindings. The command handlers, and the assignment of a new provider, each start
- * a BackgroundWorker. Its completion handler brackets the provider call with a Begin and an End
- * event and updates BookMarks. Changes to SelectedBookMark are passed on through SelectedChanged.
+ * a BackgroundWorker. A Begin event is raised before the worker calls the provider; its completion
+ * handler updates BookMarks and raises the End event. Changes to SelectedBookMark are passed on through SelectedChanged.
  */
 using System;
 using System.Collections.Generic;
@@ -109,14 +109,15 @@ namespace DaldaRen.LUCDUXClient
             {
                 return _cmdProvider;
             }
-            // Assigning a different provider starts a reload at once; assigning the same one does
-            // nothing.
+            // Assigning a different provider starts a reload at once; assigning the same one, or
+            // none, does nothing.
             set
             {
                 if (_cmdProvider != value)
                 {
                     _cmdProvider = value;
-                    LoadAsync();
+                    if (_cmdProvider != null)
+                        LoadAsync();
                 }
             }
         }
@@ -137,29 +138,27 @@ namespace DaldaRen.LUCDUXClient
         }
 
         /// <summary>
-        /// The worker has no DoWork handler, so the whole load runs in RunWorkerCompleted.
-        /// BackgroundWorker raises that event through the synchronization context captured at
-        /// RunWorkerAsync, which is the UI thread when started from it. The order is BeginLoad,
-        /// clear, provider Load, queue the adds on the dispatcher, then EndLoad; the queued adds
-        /// run only after this handler returns.
+        /// The provider's Load runs in DoWork, off the UI thread. BackgroundWorker raises
+        /// RunWorkerCompleted through the synchronization context captured at RunWorkerAsync,
+        /// which is the UI thread when started from it. The order is BeginLoad, provider Load,
+        /// then clear, add and EndLoad together, so each load leaves its own list alone.
         /// </summary>
         void LoadAsync()
         {
             BackgroundWorker worker = new BackgroundWorker();
+            var provider = CmdProvider;
+            worker.DoWork += new DoWorkEventHandler((sender, e) => e.Result = provider.Load());
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((sender, e)=>
             {
-                if (BeginLoad != null) BeginLoad(this, new EventArgs());
                 BookMarks.Clear();
-                var bookmarks = CmdProvider.Load();
-                Dispatcher.BeginInvoke(new Action(() => 
+                var bookmarks = (IEnumerable<BookMarkModel>)e.Result;
+                foreach (BookMarkModel b in bookmarks)
                 {
-                    foreach (BookMarkModel b in bookmarks)
-                    {
-                        BookMarks.Add(b);
-                    }
-                }));
+                    BookMarks.Add(b);
+                }
                 if (EndLoad != null) EndLoad(this, new EventArgs());
             });
+            if (BeginLoad != null) BeginLoad(this, new EventArgs());
             worker.RunWorkerAsync();
         }
         /// <summary>
@@ -170,10 +169,11 @@ namespace DaldaRen.LUCDUXClient
         void CreateBookmarkAsync()
         {
             BackgroundWorker worker = new BackgroundWorker();
+            var provider = CmdProvider;
+            worker.DoWork += new DoWorkEventHandler((sender, e) => e.Result = provider.CreateNewBookmark());
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((sender, e) =>
             {
-                if (BeginCreateBookmark != null) BeginCreateBookmark(this, new EventArgs());
-                BookMarkModel bookmark = CmdProvider.CreateNewBookmark();
+                BookMarkModel bookmark = (BookMarkModel)e.Result;
                 if (bookmark != null)
                 {
                     bookmark.CreatedAt = DateTime.Now;
@@ -181,34 +181,38 @@ namespace DaldaRen.LUCDUXClient
                 }
                 if (EndCreateBookmark != null) EndCreateBookmark(this, new EventArgs());
             });
+            if (BeginCreateBookmark != null) BeginCreateBookmark(this, new EventArgs());
             worker.RunWorkerAsync();
         }
 
         /// <summary>
-        /// With nothing selected it returns before any event is raised. SelectedBookMark is read
-        /// again when the completion handler runs. Only a true result from the provider removes it
-        /// and clears the selection, which raises SelectedChanged with null.
+        /// With nothing selected it returns before any event is raised. The bookmark selected at
+        /// the start is the one deleted. Only a true result from the provider removes it and clears
+        /// the selection, which raises SelectedChanged with null.
         /// </summary>
         void DeleteBookmarkAsync()
         {
             if (SelectedBookMark == null) return;
             BackgroundWorker worker = new BackgroundWorker();
+            var provider = CmdProvider;
+            var selected = SelectedBookMark;
+            worker.DoWork += new DoWorkEventHandler((sender, e) => e.Result = provider.DeleteBookmark(selected));
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((sender, e) =>
             {
-                if (BeginDeleteBookmark != null) BeginDeleteBookmark(this, new EventArgs());
-                if (CmdProvider.DeleteBookmark(SelectedBookMark))
+                if ((bool)e.Result)
                 {
-                    BookMarks.Remove(SelectedBookMark);
+                    BookMarks.Remove(selected);
                     SelectedBookMark = null;
                 }
                 if (EndDeleteBookmark != null) EndDeleteBookmark(this, new EventArgs());
             });
+            if (BeginDeleteBookmark != null) BeginDeleteBookmark(this, new EventArgs());
             worker.RunWorkerAsync();
         }
 
         /// <summary>
-        /// Each Begin and End pair is raised around one provider call, on the thread that runs the
-        /// worker's completion handler.
+        /// Each Begin and End pair is raised around one provider call: Begin on the thread that
+        /// starts the worker, End on the thread that runs its completion handler.
         /// </summary>
         public event EventHandler BeginLoad;
         public event EventHandler EndLoad;

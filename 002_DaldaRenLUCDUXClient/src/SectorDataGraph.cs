@@ -81,12 +81,15 @@ namespace DaldaRen.LUCDUXClient
         private void OnUseMarsProjectionChanged()
         {
             // Queued on the dispatcher. Suspend, update and resume together produce exactly one
-            // load, issued by ResumeUpdate once the flag is cleared.
+            // load, issued by ResumeUpdate once the flag is cleared. During a download the flag
+            // stays set, so the load waits for the download's end.
             Dispatcher.BeginInvoke(new Action(() =>
             {
+                var wasSuspended = _suspendUpdate;
                 SuspendUpdate();
                 UpdateGraph();
-                ResumeUpdate();
+                if (!wasSuspended)
+                    ResumeUpdate();
             }));
         }
 
@@ -350,8 +353,10 @@ namespace DaldaRen.LUCDUXClient
 
         private void OnCaculatedDataLoaded(object sender, PMTracer.NotifyCaculatedDataEventArgs e)
         {
-            // Columns that arrive while no scan is set are dropped.
-            if (_scan == null) return;
+            // Columns that arrive while no scan is set are dropped. The scan is read once, so
+            // clearing it meanwhile does not affect this column.
+            var scan = _scan;
+            if (scan == null) return;
             var resolution = e.Resolution;
             var v1 = e.Data.ToFloatArray().ToDoubleArray();
             Point[] pts = null;
@@ -398,13 +403,13 @@ namespace DaldaRen.LUCDUXClient
                 // counterclockwise from east. Heading 0 gives 450 degrees, pointing north, and
                 // heading 90 gives 360, pointing east.
                 var angle = (360.0 - heading + 90.0) * Math.PI / 180;
-                // pts is the same array that AddColumn receives below; its elements are written
-                // when the dispatcher runs this callback.
-                Dispatcher.BeginInvoke(new Action(() =>
+                // pts is the same array that AddColumn receives below; the dispatcher writes its
+                // elements before AddColumn runs.
+                Dispatcher.Invoke(new Action(() =>
                 {
                     if (UseMarsProjection)
                     {
-                        var location = GPSToMars.ToMars(_scan.Location);
+                        var location = GPSToMars.ToMars(scan.Location);
                         for (int i = 0; i < pts.Length; i++)
                         {
                             // Ground distance of cell i is the beam distance times the cosine of
@@ -426,7 +431,7 @@ namespace DaldaRen.LUCDUXClient
                         {
                             var r = (i + 1) * resolution * Math.Cos(e.Pitch * Math.PI / 180);
                             // Same placement as above, but around the unconverted scan location.
-                            var pt = new MapPoint(_scan.Location.Longitude + r * Math.Cos(angle) * GeoHelper.GetOneMeterPerAngleByLatitude(_scan.Location.Latitude), _scan.Location.Latitude + r * Math.Sin(angle) * GeoHelper.AnglePerMeter);
+                            var pt = new MapPoint(scan.Location.Longitude + r * Math.Cos(angle) * GeoHelper.GetOneMeterPerAngleByLatitude(scan.Location.Latitude), scan.Location.Latitude + r * Math.Sin(angle) * GeoHelper.AnglePerMeter);
                             var map = _prj.FromGeographic(pt) as MapPoint;
                             pts[i] = new Point(map.X, map.Y);
                         }
