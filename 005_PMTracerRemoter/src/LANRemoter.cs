@@ -230,8 +230,9 @@ namespace PMTracerRemoter
             {
                 Proxy.RotateTo((float)heading, (float)pitch);
             }
-            catch
+            catch (Exception ex)
             {
+                Consumer.LatestError = TransitExceptionToError(ex);
             }
         }
         public override void SetHeading(double heading)
@@ -240,8 +241,9 @@ namespace PMTracerRemoter
             {
                 Proxy.SetHeading((float)heading);
             }
-            catch
+            catch (Exception ex)
             {
+                Consumer.LatestError = TransitExceptionToError(ex);
             }
         }
         public override void SetPitch(double pitch)
@@ -250,8 +252,9 @@ namespace PMTracerRemoter
             {
                 Proxy.SetPitch((float)pitch);
             }
-            catch
+            catch (Exception ex)
             {
+                Consumer.LatestError = TransitExceptionToError(ex);
             }
         }
         public override float GetFakeHeadingOnInit()
