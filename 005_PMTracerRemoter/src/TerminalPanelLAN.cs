@@ -169,7 +169,7 @@ namespace PMTracerRemoter
             {
                 if (DisconnectPMT != null)
                 {
-                    // The button stays disabled until a state change re-enables it in UpdateState,
+                    // The button stays disabled until a state or activation change re-enables it,
                     // so repeated clicks raise the event only once. With no subscriber the button
                     // stays enabled and nothing happens.
                     btnChange.IsEnabled = false;
