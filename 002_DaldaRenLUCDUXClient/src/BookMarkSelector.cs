@@ -4,7 +4,8 @@
  * Delete routed commands, exposes them as properties the template can bind to, and handles them in
  * its own CommandBindings. The command handlers, and the assignment of a new provider, each start
  * a BackgroundWorker. A Begin event is raised before the worker calls the provider; its completion
- * handler updates BookMarks and raises the End event. Changes to SelectedBookMark are passed on through SelectedChanged.
+ * handler updates BookMarks and raises the End event. Changes to SelectedBookMark are passed on
+ * through SelectedChanged.
  */
 using System;
 using System.Collections.Generic;
