@@ -107,7 +107,7 @@ namespace AreaUI
                 Visibility = System.Windows.Visibility.Visible;
                 if (DataCursor.Graph.DisplayMode == SectorDataGraphDisplayMode.RecentDatas)
                 {
-                    MapPoint pt =(_prj.FromGeographic(new MapPoint(DataCursor.Graph.ScanInfo.Location.Longitude, DataCursor.Graph.ScanInfo.Location.Latitude)) as MapPoint);
+                    MapPoint pt =(_projection.FromGeographic(new MapPoint(DataCursor.Graph.ScanInfo.Location.Longitude, DataCursor.Graph.ScanInfo.Location.Latitude)) as MapPoint);
                     _centerPt = new Point(pt.X,pt.Y);
                 }
                 else
@@ -131,7 +131,7 @@ namespace AreaUI
 
         #endregion
         private Point _centerPt;
-        private ESRI.ArcGIS.Client.Projection.WebMercator _prj = new ESRI.ArcGIS.Client.Projection.WebMercator();
+        private ESRI.ArcGIS.Client.Projection.WebMercator _projection = new ESRI.ArcGIS.Client.Projection.WebMercator();
 
     }
 }

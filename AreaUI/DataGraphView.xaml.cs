@@ -465,14 +465,14 @@ namespace AreaUI
             {
                 // One progress graphic is created lazily and reused for both download and
                 // processing, so the layer holds at most one such marker.
-                if (_symbol == null)
+                if (_sampleLabel == null)
                 {
-                    _symbol = new ESRI.ArcGIS.Client.Graphic();
-                    _symbol.Symbol = _scanSampleSymbol;
-                    _sampleLablesLayer.Graphics.Add(_symbol);
+                    _sampleLabel = new ESRI.ArcGIS.Client.Graphic();
+                    _sampleLabel.Symbol = _scanSampleSymbol;
+                    _sampleLablesLayer.Graphics.Add(_sampleLabel);
                 }
-                _symbol.Geometry = GeoHelper.lonLat2MercatorMapPoint(HorizontalGraph.ScanInfo.Location);
-                _symbol.Attributes["Info"] = "加载 ...";
+                _sampleLabel.Geometry = GeoHelper.lonLat2MercatorMapPoint(HorizontalGraph.ScanInfo.Location);
+                _sampleLabel.Attributes["Info"] = "加载 ...";
 
             }));
         }
@@ -486,9 +486,9 @@ namespace AreaUI
             _caculatedLoaded++;
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                // Assumes a begin event has already created _symbol. If this event arrives first,
-                // _symbol is still null here.
-                _symbol.Attributes["Info"] = string.Format("加载 ... {0}", _caculatedLoaded);
+                // Assumes a begin event has already created _sampleLabel. If this event arrives first,
+                // _sampleLabel is still null here.
+                _sampleLabel.Attributes["Info"] = string.Format("加载 ... {0}", _caculatedLoaded);
             }));
         }
 
@@ -498,23 +498,23 @@ namespace AreaUI
             {
                 // Clearing Info rather than removing the graphic keeps the marker in place for the
                 // next load.
-                _symbol.Attributes["Info"] = null;
+                _sampleLabel.Attributes["Info"] = null;
             }));
         }
-        ESRI.ArcGIS.Client.Graphic _symbol;
+        ESRI.ArcGIS.Client.Graphic _sampleLabel;
 
         private void _dataLoader_DownloadingDataBegin(object sender, EventArgs e)
         {
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                if (_symbol == null)
+                if (_sampleLabel == null)
                 {
-                    _symbol = new ESRI.ArcGIS.Client.Graphic();
-                    _symbol.Symbol = _scanSampleSymbol;
-                    _sampleLablesLayer.Graphics.Add(_symbol);
+                    _sampleLabel = new ESRI.ArcGIS.Client.Graphic();
+                    _sampleLabel.Symbol = _scanSampleSymbol;
+                    _sampleLablesLayer.Graphics.Add(_sampleLabel);
                 }
-                _symbol.Geometry = GeoHelper.lonLat2MercatorMapPoint(HorizontalGraph.ScanInfo.Location);
-                _symbol.Attributes["Info"] = "下载 ...";
+                _sampleLabel.Geometry = GeoHelper.lonLat2MercatorMapPoint(HorizontalGraph.ScanInfo.Location);
+                _sampleLabel.Attributes["Info"] = "下载 ...";
                 // Every context menu entry is expected to be a MenuItem whose Tag is a
                 // Scan2DLiveTool. Any other item throws inside this dispatched action.
                 foreach (var item in Map.ContextMenu.Items)
@@ -531,7 +531,7 @@ namespace AreaUI
         {
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                _symbol.Attributes["Info"] = string.Format("下载 ... {0}", e.Progress);
+                _sampleLabel.Attributes["Info"] = string.Format("下载 ... {0}", e.Progress);
             }));
         }
 
@@ -541,7 +541,7 @@ namespace AreaUI
             {
                 // Raw download is followed by processing, so the text switches to the processing
                 // stage and only the horizontal graph is redrawn here.
-                _symbol.Attributes["Info"] = "解算数据 ...";
+                _sampleLabel.Attributes["Info"] = "解算数据 ...";
                 HorizontalGraph.UpdateGraph();
                 
             }));
@@ -583,13 +583,13 @@ namespace AreaUI
                             // readStr[4]. Fields 1 to 3 are not read.
                             if (readStr.Length == 10)
                             {
-                                double wgsLat1, wgsLon1, wgsLat2, wgsLon2, wgsLat3, wgsLon3;
-                                GPSToMars.Transform(double.Parse(readStr[5]), double.Parse(readStr[4]), out wgsLat1, out wgsLon1);
-                                GPSToMars.Transform(double.Parse(readStr[7]), double.Parse(readStr[6]), out wgsLat2, out wgsLon2);
-                                GPSToMars.Transform(double.Parse(readStr[9]), double.Parse(readStr[8]), out wgsLat3, out wgsLon3);
-                                MapPoint bingPoint1 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(wgsLon1, wgsLat1));
-                                MapPoint bingPoint2 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(wgsLon2, wgsLat2));
-                                MapPoint bingPoint3 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(wgsLon3, wgsLat3));
+                                double marsLat1, marsLon1, marsLat2, marsLon2, marsLat3, marsLon3;
+                                GPSToMars.Transform(double.Parse(readStr[5]), double.Parse(readStr[4]), out marsLat1, out marsLon1);
+                                GPSToMars.Transform(double.Parse(readStr[7]), double.Parse(readStr[6]), out marsLat2, out marsLon2);
+                                GPSToMars.Transform(double.Parse(readStr[9]), double.Parse(readStr[8]), out marsLat3, out marsLon3);
+                                MapPoint bingPoint1 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(marsLon1, marsLat1));
+                                MapPoint bingPoint2 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(marsLon2, marsLat2));
+                                MapPoint bingPoint3 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(marsLon3, marsLat3));
 
                                 // The first point is appended again so the polyline closes the
                                 // outline. With three corners the array holds four points.
@@ -604,15 +604,15 @@ namespace AreaUI
                                 // Twelve fields means a quadrilateral: four longitude and latitude
                                 // pairs in fields 4 to 11, each passed through GPSToMars.Transform
                                 // before projection, as in the ten-field case.
-                                double wgsLat1, wgsLon1, wgsLat2, wgsLon2, wgsLat3, wgsLon3, wgsLat4, wgsLon4;
-                                GPSToMars.Transform(double.Parse(readStr[5]), double.Parse(readStr[4]), out wgsLat1, out wgsLon1);
-                                GPSToMars.Transform(double.Parse(readStr[7]), double.Parse(readStr[6]), out wgsLat2, out wgsLon2);
-                                GPSToMars.Transform(double.Parse(readStr[9]), double.Parse(readStr[8]), out wgsLat3, out wgsLon3);
-                                GPSToMars.Transform(double.Parse(readStr[11]), double.Parse(readStr[10]), out wgsLat4, out wgsLon4);
-                                MapPoint bingPoint1 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(wgsLon1, wgsLat1));
-                                MapPoint bingPoint2 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(wgsLon2, wgsLat2));
-                                MapPoint bingPoint3 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(wgsLon3, wgsLat3));
-                                MapPoint bingPoint4 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(wgsLon4, wgsLat4));
+                                double marsLat1, marsLon1, marsLat2, marsLon2, marsLat3, marsLon3, marsLat4, marsLon4;
+                                GPSToMars.Transform(double.Parse(readStr[5]), double.Parse(readStr[4]), out marsLat1, out marsLon1);
+                                GPSToMars.Transform(double.Parse(readStr[7]), double.Parse(readStr[6]), out marsLat2, out marsLon2);
+                                GPSToMars.Transform(double.Parse(readStr[9]), double.Parse(readStr[8]), out marsLat3, out marsLon3);
+                                GPSToMars.Transform(double.Parse(readStr[11]), double.Parse(readStr[10]), out marsLat4, out marsLon4);
+                                MapPoint bingPoint1 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(marsLon1, marsLat1));
+                                MapPoint bingPoint2 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(marsLon2, marsLat2));
+                                MapPoint bingPoint3 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(marsLon3, marsLat3));
+                                MapPoint bingPoint4 = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(new MapPoint(marsLon4, marsLat4));
 
                                 mapPoints = new MapPoint[] { bingPoint1, bingPoint2, bingPoint3, bingPoint4, bingPoint1 };
                                 polyline.Paths.Add(new ESRI.ArcGIS.Client.Geometry.PointCollection(mapPoints));

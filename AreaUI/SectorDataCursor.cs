@@ -62,7 +62,7 @@ namespace AreaUI
         /// <summary>
         /// templated
         /// </summary>
-        private bool _bTemplated = false;
+        private bool _templated = false;
 
         /// <summary>
         /// Template Applying...
@@ -71,7 +71,7 @@ namespace AreaUI
         {
             // The rotation is created here, so UpdateCursorVisual and FindData do nothing until
             // the template is applied; this flag guards that, and both run once it is.
-            _bTemplated = true;
+            _templated = true;
             _handle = Template.FindName("PART_HANDLE", this) as FrameworkElement;
            
 
@@ -315,7 +315,7 @@ namespace AreaUI
             {
                 if (info != null)
                 {
-                    MapPoint pt = (_prj.FromGeographic(new MapPoint(info.Location.Longitude, info.Location.Latitude)) as MapPoint);
+                    MapPoint pt = (_projection.FromGeographic(new MapPoint(info.Location.Longitude, info.Location.Latitude)) as MapPoint);
                     _centerPt = new Point(pt.X, pt.Y);
                 }
             }
@@ -335,7 +335,7 @@ namespace AreaUI
         /// </summary>
         private void FindData()
         {
-            if (_bTemplated && Graph != null && Graph.ScanInfo != null)
+            if (_templated && Graph != null && Graph.ScanInfo != null)
             {
                 //Data位置相对中心点的偏移
                 var xDif = Position.X - _centerPt.X;
@@ -425,7 +425,7 @@ namespace AreaUI
         /// </summary>
         private void UpdateCursorVisual()
         {
-            if (_bTemplated && Graph != null && Graph.ScanInfo != null)
+            if (_templated && Graph != null && Graph.ScanInfo != null)
             {
                 InvalidateProperty(PositionalViewportUIContainer.PositionProperty);
 
@@ -443,7 +443,7 @@ namespace AreaUI
         }
 
         #endregion
-        private ESRI.ArcGIS.Client.Projection.WebMercator _prj = new ESRI.ArcGIS.Client.Projection.WebMercator();
+        private ESRI.ArcGIS.Client.Projection.WebMercator _projection = new ESRI.ArcGIS.Client.Projection.WebMercator();
 
     }
    

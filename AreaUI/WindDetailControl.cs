@@ -22,7 +22,7 @@ namespace AreaUI
             FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(WindDetailControl), new FrameworkPropertyMetadata(typeof(WindDetailControl)));
         }
 
-        private ESRI.ArcGIS.Client.Projection.WebMercator prj = new ESRI.ArcGIS.Client.Projection.WebMercator();
+        private ESRI.ArcGIS.Client.Projection.WebMercator _projection = new ESRI.ArcGIS.Client.Projection.WebMercator();
         #region 依赖属性
 
         /// <summary>
@@ -70,17 +70,17 @@ namespace AreaUI
                 {   
                     // The GPS coordinates are first converted by GPSToMars, then projected like
                     // any other longitude and latitude.
-                    var Mars = DaldaRen.Tools.GPSToMars.ToMars(loc);
-                    var test = prj.FromGeographic(new MapPoint(Mars.Longitude, Mars.Latitude));
-                    ElementLayer.SetEnvelope(this, test.Extent);
+                    var mars = DaldaRen.Tools.GPSToMars.ToMars(loc);
+                    var marsPoint = _projection.FromGeographic(new MapPoint(mars.Longitude, mars.Latitude));
+                    ElementLayer.SetEnvelope(this, marsPoint.Extent);
 
                 }
                 else
                 {
                     // MapPoint takes longitude as X and latitude as Y.
-                    MapPoint Web = (prj.FromGeographic(new MapPoint(loc.Longitude, loc.Latitude)) as MapPoint);
+                    var webPoint = _projection.FromGeographic(new MapPoint(loc.Longitude, loc.Latitude));
 
-                    ElementLayer.SetEnvelope(this, Web.Extent);
+                    ElementLayer.SetEnvelope(this, webPoint.Extent);
                 }
                
 
