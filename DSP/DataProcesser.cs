@@ -17,25 +17,25 @@ namespace DSP
     {
         static DataComputingConfig _cfg;
 
-        static float C61_Const0;
-        static float C61_Const1;
+        static float MolecularExtinctionScale;
+        static float MolecularBackscatterRatio;
 
-        static float r_const;
+        static float DegToRad;
         const float RSquare_Threshold = 0.95f;
         const int Moving_Window = 600;
 
-        static float F_Const1;
+        static float MolecularLidarRatio;
         static DataProcesser()
         {
             // Molecular extinction scale at 532 nm. 1e7/532 is the wavenumber in cm^-1, raised to
             // the 4.017 power. C61 then scales this by temperature and pressure.
-            C61_Const0 = (float)(9.800999641418457 * Math.Pow(10, -23) * Math.Pow(Math.Pow(10, 7) / 532, 4.017));
+            MolecularExtinctionScale = (float)(9.800999641418457 * Math.Pow(10, -23) * Math.Pow(Math.Pow(10, 7) / 532, 4.017));
             // 3/(8π): the molecular backscatter-to-extinction ratio, so bs = ext * 3/(8π) in C61.
-            C61_Const1 = 0.119366206f;
-            r_const = 0.017453292f;     //PI/180;
+            MolecularBackscatterRatio = 0.119366206f;
+            DegToRad = 0.017453292f;     //PI/180
             // 8π/3: the molecular extinction-to-backscatter ratio that pairs with the aerosol
             // lidar ratio S1 in every inversion below.
-            F_Const1 = 8.377580977f;
+            MolecularLidarRatio = 8.377580977f;
             // The config is read from the working directory. If the file is absent, defaults are
             // written there once, so later runs load the same values.
             if (File.Exists("DataComputingConfig.xml"))
@@ -98,8 +98,8 @@ namespace DSP
         {
             for (int i = 0; i < ChA.Length; ++i)
             {
-                ChA_1[i] = (float)ChA[i];
-                ChB_1[i] = (float)ChB[i];
+                ChA_1[i] = ChA[i];
+                ChB_1[i] = ChB[i];
             }
         }
 
@@ -176,10 +176,9 @@ namespace DSP
 
 
             //预先平移通道偏移位置
-            int midNoness = (int)(param.Offset / resolution);
-            int midNoness1 = (int)(param.Offset / resolution);
-            ChA_1 = TranslationArray(ChA, midNoness);
-            ChB_1 = TranslationArray(ChB, midNoness1);
+            int offsetBins = (int)(param.Offset / resolution);
+            ChA_1 = TranslationArray(ChA, offsetBins);
+            ChB_1 = TranslationArray(ChB, offsetBins);
             //平移结束
 
             //去噪声，平移之后
@@ -326,8 +325,6 @@ namespace DSP
         {
             rMax = float.NaN;
 
-
-            float currentSqrtN = (float)Math.Sqrt(freqNo);
             // The search starts at 100 m so the near-field region cannot set the limit.
             for (int r = (int)(100 / resolution); r < A1.Length; r++)
             {
@@ -366,8 +363,6 @@ namespace DSP
         {
             rMax = float.NaN;
 
-
-            float currentSqrtN = (float)Math.Sqrt(freqNo);
             for (int r = (int)(100 / resolution); r < A1.Length; r++)
             {
                 SNRCHA[r] = (float)Math.Log10(Math.Abs(A1[r] / ANoise2)) * 20;
@@ -911,7 +906,7 @@ namespace DSP
             {
                 // The exponent uses the pair of molecular backscatter values from the previous
                 // step. The C61 calls then refresh T1/T2 for the current pair.
-                PR1Y = (S1 - F_Const1) * (T2[i - 1] + T2[i]) * resolution;
+                PR1Y = (S1 - MolecularLidarRatio) * (T2[i - 1] + T2[i]) * resolution;
 
                 float DZ1 = (i + 1) * resolution;
                 C61(temperature,
@@ -932,12 +927,12 @@ namespace DSP
                 // Backward step toward the lidar. The aerosol term S1/(8π/3)·molecular extinction
                 // is added before division and removed afterwards. The absolute value keeps the
                 // result non-negative.
-                ExtAerosol[i - 1] = (float)(totalABPr[i - 1] * (float)System.Math.Exp(PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / F_Const1) + (totalABPr[i] + totalABPr[i - 1] * (float)System.Math.Exp(PR1Y)) * resolution) - S1 * T1[i - 1] / F_Const1);
+                ExtAerosol[i - 1] = (float)(totalABPr[i - 1] * (float)System.Math.Exp(PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / MolecularLidarRatio) + (totalABPr[i] + totalABPr[i - 1] * (float)System.Math.Exp(PR1Y)) * resolution) - S1 * T1[i - 1] / MolecularLidarRatio);
                 ExtAerosol[i - 1] = Math.Abs(ExtAerosol[i - 1]);
             }
             for (int i = realI; i < IMax; i++)
             {
-                PR1Y = (S1 - F_Const1) * (T2[i + 1] + T2[i]) * resolution;
+                PR1Y = (S1 - MolecularLidarRatio) * (T2[i + 1] + T2[i]) * resolution;
 
 
                 float DZ1 = (i + 1) * resolution;
@@ -958,7 +953,7 @@ namespace DSP
                 out T2[i + 1]);
                 // Forward step away from the lidar. Its denominator subtracts the integral, so it
                 // can reach zero or change sign as the range grows.
-                ExtAerosol[i + 1] = (float)(totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / F_Const1) - (totalABPr[i] + totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y)) * resolution) - S1 * T1[i + 1] / F_Const1);
+                ExtAerosol[i + 1] = (float)(totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / MolecularLidarRatio) - (totalABPr[i] + totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y)) * resolution) - S1 * T1[i + 1] / MolecularLidarRatio);
                 ExtAerosol[i + 1] = (ExtAerosol[i + 1]);
             }
             // From here on ExtAerosol and extTotal are in per kilometre. Beyond the integrated
@@ -971,11 +966,11 @@ namespace DSP
             }
             // AOD is computed only above about 14.48° elevation (sine 0.25). Lower angles would
             // need too long a path to reach 2500 m height.
-            if (pitch > Math.Asin(0.25) / r_const)
+            if (pitch > Math.Asin(0.25) / DegToRad)
             {
                 // Number of slant bins up to 2500 m height. Example: at 30° and 15 m, 2500/0.5/15
                 // = 333 bins.
-                int IMax1 = (int)(2500 / Math.Sin(r_const * pitch) / resolution);
+                int IMax1 = (int)(2500 / Math.Sin(DegToRad * pitch) / resolution);
                 for (int i = 2; i < IMax1; i++)
                 {
                     // Trapezoid sum. Values in per km times resolution in m, divided by 1000, give
@@ -1084,14 +1079,14 @@ namespace DSP
 
             for (int i = realI; i > 0; i--)
             {
-                PR1Y = (S1 - F_Const1) * (T2[i - 1] + T2[i]) * resolution;
-                ExtAerosol[i - 1] = (float)(totalABPr[i - 1] * (float)System.Math.Exp(PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / F_Const1) + (totalABPr[i] + totalABPr[i - 1] * (float)System.Math.Exp(PR1Y)) * resolution) - S1 * T1[i - 1] / F_Const1);
+                PR1Y = (S1 - MolecularLidarRatio) * (T2[i - 1] + T2[i]) * resolution;
+                ExtAerosol[i - 1] = (float)(totalABPr[i - 1] * (float)System.Math.Exp(PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / MolecularLidarRatio) + (totalABPr[i] + totalABPr[i - 1] * (float)System.Math.Exp(PR1Y)) * resolution) - S1 * T1[i - 1] / MolecularLidarRatio);
                 ExtAerosol[i - 1] = Math.Abs(ExtAerosol[i - 1]);
             }
             for (int i = realI; i < IMax; i++)
             {
-                PR1Y = (S1 - F_Const1) * (T2[i + 1] + T2[i]) * resolution;
-                ExtAerosol[i + 1] = (float)(totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / F_Const1) - (totalABPr[i] + totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y)) * resolution) - S1 * T1[i + 1] / F_Const1);
+                PR1Y = (S1 - MolecularLidarRatio) * (T2[i + 1] + T2[i]) * resolution;
+                ExtAerosol[i + 1] = (float)(totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / MolecularLidarRatio) - (totalABPr[i] + totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y)) * resolution) - S1 * T1[i + 1] / MolecularLidarRatio);
                 ExtAerosol[i + 1] = Math.Abs(ExtAerosol[i + 1]);
             }
             for (int i = 0; i < ExtAerosol.Length; i++)
@@ -1099,9 +1094,9 @@ namespace DSP
                 ExtAerosol[i] = ExtAerosol[i] * 1000;
                 extTotal[i] = ExtAerosol[i] + T1[i] * 1000;
             }
-            if (pitch > Math.Asin(0.25) / r_const)
+            if (pitch > Math.Asin(0.25) / DegToRad)
             {
-                int IMax1 = (int)(2500 / Math.Sin(r_const * pitch) / resolution);
+                int IMax1 = (int)(2500 / Math.Sin(DegToRad * pitch) / resolution);
                 for (int i = 2; i < IMax1; i++)
                 {
                     if ((!float.IsNaN(ExtAerosol[i])) && (!float.IsNaN(ExtAerosol[i - 1])))
@@ -1182,8 +1177,8 @@ namespace DSP
                 C61(temperature, pitch, pressure, altitude, DZ1, out T1[i], out T2[i]);
                 float DZ2 = i * resolution;
                 C61(temperature, pitch, pressure, altitude, DZ2, out T1[i - 1], out T2[i - 1]);
-                PR1Y = (S1 - F_Const1) * (T2[i - 1] + T2[i]) * resolution;
-                ExtAerosol[i - 1] = (float)(totalABPr[i - 1] * (float)System.Math.Exp(PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / F_Const1) + (totalABPr[i] + totalABPr[i - 1] * (float)System.Math.Exp(PR1Y)) * resolution) - S1 * T1[i - 1] / F_Const1);
+                PR1Y = (S1 - MolecularLidarRatio) * (T2[i - 1] + T2[i]) * resolution;
+                ExtAerosol[i - 1] = (float)(totalABPr[i - 1] * (float)System.Math.Exp(PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / MolecularLidarRatio) + (totalABPr[i] + totalABPr[i - 1] * (float)System.Math.Exp(PR1Y)) * resolution) - S1 * T1[i - 1] / MolecularLidarRatio);
                 ExtAerosol[i - 1] = Math.Abs(ExtAerosol[i - 1]);
             }
             for (int i = realI; i < IMax; i++)
@@ -1192,8 +1187,8 @@ namespace DSP
                 C61(temperature, pitch, pressure, altitude, DZ1, out T1[i], out T2[i]);
                 float DZ2 = (i + 2) * resolution;
                 C61(temperature, pitch, pressure, altitude, DZ2, out T1[i + 1], out T2[i + 1]);
-                PR1Y = (S1 - F_Const1) * (T2[i + 1] + T2[i]) * resolution;
-                ExtAerosol[i + 1] = (float)(totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / F_Const1) - (totalABPr[i] + totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y)) * resolution) - S1 * T1[i + 1] / F_Const1);
+                PR1Y = (S1 - MolecularLidarRatio) * (T2[i + 1] + T2[i]) * resolution;
+                ExtAerosol[i + 1] = (float)(totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / MolecularLidarRatio) - (totalABPr[i] + totalABPr[i + 1] * (float)Math.Exp(-1 * PR1Y)) * resolution) - S1 * T1[i + 1] / MolecularLidarRatio);
                 // No absolute value on the forward side here, so negative extinction can appear
                 // beyond the reference.
                 ExtAerosol[i + 1] = (ExtAerosol[i + 1]);
@@ -1206,9 +1201,9 @@ namespace DSP
                 ExtAerosol[i] = ExtAerosol[i] * 1000;
                 extTotal[i] = ExtAerosol[i] + T1[i] * 1000;
             }
-            if (pitch > Math.Asin(0.25) / r_const)
+            if (pitch > Math.Asin(0.25) / DegToRad)
             {
-                int IMax1 = (int)(2500 / Math.Sin(r_const * pitch) / resolution);
+                int IMax1 = (int)(2500 / Math.Sin(DegToRad * pitch) / resolution);
                 for (int i = 2; i < IMax1; i++)
                 {
                     if ((!float.IsNaN(ExtAerosol[i])) && (!float.IsNaN(ExtAerosol[i - 1])))
@@ -1371,8 +1366,8 @@ namespace DSP
                 sum_Ext = 0;
                 for (int i = IMax; i > 0; i--)
                 {
-                    PR1Y = (S1 - F_Const1) * (T2[i - 1] + T2[i]) * resolution;
-                    ExtAerosol[i - 1] = (float)(totalABPr[i - 1] * (float)System.Math.Exp(PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / F_Const1) + (totalABPr[i] + totalABPr[i - 1] * (float)System.Math.Exp(PR1Y)) * resolution) - S1 * T1[i - 1] / F_Const1);
+                    PR1Y = (S1 - MolecularLidarRatio) * (T2[i - 1] + T2[i]) * resolution;
+                    ExtAerosol[i - 1] = (float)(totalABPr[i - 1] * (float)System.Math.Exp(PR1Y) / (totalABPr[i] / (ExtAerosol[i] + T1[i] * S1 / MolecularLidarRatio) + (totalABPr[i] + totalABPr[i - 1] * (float)System.Math.Exp(PR1Y)) * resolution) - S1 * T1[i - 1] / MolecularLidarRatio);
                     ExtAerosol[i - 1] = System.Math.Abs(ExtAerosol[i - 1]);
                     if (i - 1 >= IMin)
                         sum_Ext = sum_Ext + ExtAerosol[i - 1];
@@ -1392,9 +1387,9 @@ namespace DSP
                 ExtAerosol[i] = ExtAerosol[i] * 1000;
                 extTotal[i] = ExtAerosol[i] + T1[i] * 1000;
             }
-            if (pitch > Math.Asin(0.25) / r_const)
+            if (pitch > Math.Asin(0.25) / DegToRad)
             {
-                int IMax1 = (int)(2500 / Math.Sin(r_const * pitch) / resolution);
+                int IMax1 = (int)(2500 / Math.Sin(DegToRad * pitch) / resolution);
                 for (int i = 2; i < IMax1; i++)
                 {
                     if ((!float.IsNaN(ExtAerosol[i])) && (!float.IsNaN(ExtAerosol[i - 1])))
@@ -1536,7 +1531,7 @@ namespace DSP
             double[] ABPRLn1 = new double[APr.Length];
             double[] ABPRLn2 = new double[APr.Length];
 
-            float sinPitch = (float)System.Math.Sin(r_const * AnglePitch);
+            float sinPitch = (float)System.Math.Sin(DegToRad * AnglePitch);
             for (int i = 0; i < ABPR.Length; i++)
             {
                 ABPR[i] = APr[i] + BPr[i] * ChanalRatio;
@@ -1567,7 +1562,7 @@ namespace DSP
             double[] A1PRL1 = new double[ABPR.Length];
             double[] A1PRLn1 = new double[ABPR.Length];
             double[] A1PRLn2 = new double[ABPR.Length];
-            float sinPitch = (float)System.Math.Sin(r_const * AnglePitch);
+            float sinPitch = (float)System.Math.Sin(DegToRad * AnglePitch);
 
 
             SavitzkyGolay sgFilter = new SavitzkyGolay(51, 0, 4);
@@ -1680,7 +1675,7 @@ namespace DSP
             double[] A1PRLn1 = new double[ABPR.Length];
             double[] A1PRLn2 = new double[ABPR.Length];
             double[] A1PRL1 = new double[ABPR.Length];
-            float sinPitch = (float)System.Math.Sin(r_const * AnglePitch);
+            float sinPitch = (float)System.Math.Sin(DegToRad * AnglePitch);
 
 
             SavitzkyGolay sgFilter1 = new SavitzkyGolay(21, 0, 4);
@@ -1888,7 +1883,7 @@ namespace DSP
             out float ext,
             out float bs)
         {
-            float height = r * (float)Math.Sin(pitch * r_const) + altitude;
+            float height = r * (float)Math.Sin(pitch * DegToRad) + altitude;
             float temp = 0;
             float press = 0;
             // Standard-atmosphere pressure with height. Example: 1000 m gives about 0.887 of
@@ -1902,8 +1897,8 @@ namespace DSP
                 temp = temperature - 71.5f;
             else if (height < 30000)
                 temp = temperature - 71.5f + (height - 20000) / 1000;
-            ext = C61_Const0 * (273 / (273 + temp)) * (press / 1013);
-            bs = ext * C61_Const1;
+            ext = MolecularExtinctionScale * (273 / (273 + temp)) * (press / 1013);
+            bs = ext * MolecularBackscatterRatio;
         }
 
 
