@@ -58,7 +58,7 @@ namespace DaldaRen.LUCDUXClient
         private bool _suspendUpdate = false;
         private bool _needUpdate = false;
 
-        private WebMercator _prj = new WebMercator();
+        private WebMercator _projection = new WebMercator();
 
         public SectorDataGraph()
         {
@@ -114,14 +114,14 @@ namespace DaldaRen.LUCDUXClient
             {
                 if (UseMarsProjection)
                 {
-                    var p = GPSToMars.ToMars(_scan.Location);
-                    var p1 = _prj.FromGeographic(new MapPoint(p.Longitude, p.Latitude)) as MapPoint;
-                    _centerPoint = new Point(p1.X, p1.Y);
+                    var mars = GPSToMars.ToMars(_scan.Location);
+                    var projected = _projection.FromGeographic(new MapPoint(mars.Longitude, mars.Latitude)) as MapPoint;
+                    _centerPoint = new Point(projected.X, projected.Y);
                 }
                 else
                 {
-                    var p1 = _prj.FromGeographic(new MapPoint(_scan.Location.Longitude, _scan.Location.Latitude)) as MapPoint;
-                    _centerPoint = new Point(p1.X, p1.Y);
+                    var projected = _projection.FromGeographic(new MapPoint(_scan.Location.Longitude, _scan.Location.Latitude)) as MapPoint;
+                    _centerPoint = new Point(projected.X, projected.Y);
                 }
             }
             NotifyScanInfoChanged(_scan);
@@ -358,7 +358,7 @@ namespace DaldaRen.LUCDUXClient
             var scan = _scan;
             if (scan == null) return;
             var resolution = e.Resolution;
-            var v1 = e.Data.ToFloatArray().ToDoubleArray();
+            var values = e.Data.ToFloatArray().ToDoubleArray();
             Point[] pts = null;
             // Reported heading plus HeadingAdjust, in degrees. For example, 350 with an adjustment
             // of 20 gives 370, which the trigonometry below treats like 10.
@@ -368,11 +368,11 @@ namespace DaldaRen.LUCDUXClient
                 // Keeps only the cells within RangeLimitation. With 100 values at resolution 30
                 // (3000 in total), a limit of 1000 keeps (int)(1000/30) = 33 points, a limit of
                 // 5000 keeps all 100, and a limit of 0 keeps none.
-                pts = new Point[_rangeLimitation > v1.Length * resolution ? v1.Length : (int)(_rangeLimitation / resolution)];
+                pts = new Point[_rangeLimitation > values.Length * resolution ? values.Length : (int)(_rangeLimitation / resolution)];
             }
             else
             {
-                pts = new Point[v1.Length];
+                pts = new Point[values.Length];
             }
             if (_displayMode == SectorDataGraphDisplayMode.Vertical)
             {
@@ -421,8 +421,8 @@ namespace DaldaRen.LUCDUXClient
                             // at the site's latitude and for latitude, then projects the result to
                             // Web Mercator.
                             var pt = new MapPoint(location.Longitude + r * Math.Cos(angle) * GeoHelper.GetOneMeterPerAngleByLatitude(location.Latitude), location.Latitude + r * Math.Sin(angle) * GeoHelper.AnglePerMeter);
-                            var map = _prj.FromGeographic(pt) as MapPoint;
-                            pts[i] = new Point(map.X, map.Y);
+                            var projected = _projection.FromGeographic(pt) as MapPoint;
+                            pts[i] = new Point(projected.X, projected.Y);
                         }
                     }
                     else
@@ -432,15 +432,15 @@ namespace DaldaRen.LUCDUXClient
                             var r = (i + 1) * resolution * Math.Cos(e.Pitch * Math.PI / 180);
                             // Same placement as above, but around the unconverted scan location.
                             var pt = new MapPoint(scan.Location.Longitude + r * Math.Cos(angle) * GeoHelper.GetOneMeterPerAngleByLatitude(scan.Location.Latitude), scan.Location.Latitude + r * Math.Sin(angle) * GeoHelper.AnglePerMeter);
-                            var map = _prj.FromGeographic(pt) as MapPoint;
-                            pts[i] = new Point(map.X, map.Y);
+                            var projected = _projection.FromGeographic(pt) as MapPoint;
+                            pts[i] = new Point(projected.X, projected.Y);
                         }
                     }
                 }));
             }
             // Values are trimmed to the point count, so a range limit also drops the readings of
             // the far cells.
-            DataSource.AddColumn(pts, v1.Take(pts.Length).ToArray());
+            DataSource.AddColumn(pts, values.Take(pts.Length).ToArray());
         }
 
         public double? GetDataByLocation(double longitude, double latitude)

@@ -35,7 +35,7 @@ namespace DaldaRen.LUCDUXClient
         /// <summary>
         /// Projects longitude and latitude in degrees to Web Mercator coordinates for the envelope.
         /// </summary>
-        private WebMercator prj = new WebMercator();
+        private WebMercator _projection = new WebMercator();
 
         public ScanViewControl()
         {
@@ -123,7 +123,7 @@ namespace DaldaRen.LUCDUXClient
         private void UpdateScanView()
         {
             double lon = 0;
-            double lan = 0;
+            double lat = 0;
             double r;
             // With no Location the center stays at longitude 0, latitude 0, which Web Mercator
             // maps to its origin.
@@ -131,23 +131,23 @@ namespace DaldaRen.LUCDUXClient
             {
                 if (UseMarsProjection)
                 {
-                    var m = GPSToMars.ToMars(Location);
-                    lon = m.Longitude;
-                    lan = m.Latitude;
+                    var mars = GPSToMars.ToMars(Location);
+                    lon = mars.Longitude;
+                    lat = mars.Latitude;
                 }
                 else
                 {
                     lon = Location.Longitude;
-                    lan = Location.Latitude;
+                    lat = Location.Latitude;
                 }
             }
             // Half-width in projected meters. It is 30000 at Pitch 0, and at Pitch 60 it is 30000
             // * cos(60°) = 15000, so a steeper pitch gives a smaller square.
             r = 30000 * Math.Cos(Pitch * Math.PI / 180);
-            var m1 = prj.FromGeographic(new MapPoint(lon, lan)) as MapPoint;
+            var center = _projection.FromGeographic(new MapPoint(lon, lat)) as MapPoint;
             // Square of side 2r centered on the projected site: with r = 15000 around (x, y) it
             // spans x-15000 to x+15000 and y-15000 to y+15000.
-            ElementLayer.SetEnvelope(this, new Envelope(m1.X - r, m1.Y - r, m1.X + r, m1.Y + r));
+            ElementLayer.SetEnvelope(this, new Envelope(center.X - r, center.Y - r, center.X + r, center.Y + r));
         }
     }
 }

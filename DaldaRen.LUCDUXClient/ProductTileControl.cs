@@ -36,13 +36,13 @@ namespace DaldaRen.LUCDUXClient
 
         public override void OnApplyTemplate()
         {
-            // The template must contain a TextBlock named tbxVersion. Otherwise v is null and
+            // The template must contain a TextBlock named tbxVersion. Otherwise versionText is null and
             // setting Text throws.
-            var v = Template.FindName("tbxVersion", this) as TextBlock;
+            var versionText = Template.FindName("tbxVersion", this) as TextBlock;
             // The entry assembly is the executable that started the process, so the version shown
             // is the application's, not this library's.
             var version = Assembly.GetEntryAssembly().GetName().Version;
-            v.Text = string.Format("V{0}.{1}.{2}", version.Major, version.Minor, version.Build);
+            versionText.Text = string.Format("V{0}.{1}.{2}", version.Major, version.Minor, version.Build);
         }
     }
 }

@@ -188,19 +188,19 @@ namespace DaldaRen.LUCDUXClient
             {
                 var currentLocation = e.GetPosition(this);
                 // 雷达中心
-                var centeLocation = new Point(ActualWidth / 2, ActualHeight / 2);
+                var centerLocation = new Point(ActualWidth / 2, ActualHeight / 2);
                 // Atan2(dx, -dy) gives the bearing in degrees clockwise from straight up in screen
                 // coordinates, from -180 to 180. Negative values are shifted into 0 to 360, so a
                 // point right of centre gives 90, below gives 180 and left gives 270.
-                double a = Math.Atan2(currentLocation.X - centeLocation.X, centeLocation.Y - currentLocation.Y)*180/Math.PI;
-                if (a < 0)
+                double bearing = Math.Atan2(currentLocation.X - centerLocation.X, centerLocation.Y - currentLocation.Y)*180/Math.PI;
+                if (bearing < 0)
                 {
-                    a += 360;
+                    bearing += 360;
                 }
                 // On the right half the result is 90 minus the bearing, so 0 gives pitch 90, 90
                 // gives 0 and 180 gives -90. The left half clamps, to -90 up to 270 and to 90
                 // above it.
-                NewPitch = GeoToMathPitchAngleConverter.ToGeoAngle(a);
+                NewPitch = GeoToMathPitchAngleConverter.ToGeoAngle(bearing);
             }
         }
 

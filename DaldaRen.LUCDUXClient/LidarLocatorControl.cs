@@ -44,7 +44,7 @@ namespace DaldaRen.LUCDUXClient
         /// Converts geographic longitude and latitude to Web Mercator map coordinates in
         /// OnLocationChanged; one instance serves every update.
         /// </summary>
-        private WebMercator prj = new WebMercator();
+        private WebMercator _projection = new WebMercator();
 
         /// <summary>
         /// Template parts looked up by name in OnApplyTemplate; they stay null until a template has
@@ -527,9 +527,7 @@ namespace DaldaRen.LUCDUXClient
         /// </summary>
         private static void OnLocationPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            LidarLocatorControl lc = sender as LidarLocatorControl;
-
-            lc.OnLocationChanged();
+            ((LidarLocatorControl)sender).OnLocationChanged();
         }
 
         private void OnLocationChanged()
@@ -543,13 +541,13 @@ namespace DaldaRen.LUCDUXClient
             // projected.
             if(UseMarsProjection)
             {
-                GeoLocation gl=GPSToMars.ToMars(Location);
+                GeoLocation mars=GPSToMars.ToMars(Location);
                 // MapPoint takes x then y, so longitude goes first.
-                geo= prj.FromGeographic(new MapPoint(gl.Longitude, gl.Latitude));
+                geo= _projection.FromGeographic(new MapPoint(mars.Longitude, mars.Latitude));
             }
             else
             {
-                geo= prj.FromGeographic(new MapPoint(Location.Longitude, Location.Latitude));
+                geo= _projection.FromGeographic(new MapPoint(Location.Longitude, Location.Latitude));
             }
             // The projected point's extent becomes the envelope the ElementLayer uses to position
             // this control on the map.
@@ -567,9 +565,7 @@ namespace DaldaRen.LUCDUXClient
 
         private static void OnRemoterStatePropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            LidarLocatorControl lc = sender as LidarLocatorControl;
-
-            lc.OnStateChanged();
+            ((LidarLocatorControl)sender).OnStateChanged();
         }
 
         /// <summary>
@@ -584,9 +580,7 @@ namespace DaldaRen.LUCDUXClient
 
         private static void OnRunningStatePropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            LidarLocatorControl lc = sender as LidarLocatorControl;
-
-            lc.OnStateChanged();
+            ((LidarLocatorControl)sender).OnStateChanged();
         }
 
         /// <summary>
@@ -699,9 +693,7 @@ namespace DaldaRen.LUCDUXClient
 
         private static void OnScanParamPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            LidarLocatorControl lc = sender as LidarLocatorControl;
-
-            lc.OnScanParamChanged();
+            ((LidarLocatorControl)sender).OnScanParamChanged();
         }
 
         private void OnScanParamChanged()
@@ -728,9 +720,7 @@ namespace DaldaRen.LUCDUXClient
 
         private static void OnDetectModePropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            LidarLocatorControl lc = sender as LidarLocatorControl;
-
-            lc.OnDetectModeChanged();
+            ((LidarLocatorControl)sender).OnDetectModeChanged();
         }
 
         /// <summary>
@@ -787,9 +777,7 @@ namespace DaldaRen.LUCDUXClient
         /// </summary>
         private static void OnUseMarsProjectionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            LidarLocatorControl lc = sender as LidarLocatorControl;
-
-            lc.OnLocationChanged();
+            ((LidarLocatorControl)sender).OnLocationChanged();
         }
         #endregion
     }

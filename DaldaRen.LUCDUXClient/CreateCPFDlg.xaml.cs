@@ -149,41 +149,41 @@ namespace DaldaRen.LUCDUXClient
             char[] split = new char[] { ' ' };
             string line = null;
 
-            var a = new List<float>();
-            var b = new List<float>();
-            var i = new List<float>();
+            var overlapA = new List<float>();
+            var overlapB = new List<float>();
+            var indexes = new List<float>();
 
             using (var reader = new StreamReader(fileName))
             {
-                float tmp = 0;
+                float value = 0;
                 while ((line = reader.ReadLine()) != null)
                 {
                     var items = line.Split(split, StringSplitOptions.RemoveEmptyEntries);
 
-                    i.Add(float.Parse(items[0]));
+                    indexes.Add(float.Parse(items[0]));
 
-                    if (float.TryParse(items[1], out tmp))
+                    if (float.TryParse(items[1], out value))
 	                {
-		                a.Add(float.Parse(items[1]));
+		                overlapA.Add(value);
 	                }
                     else
                     {
-                        a.Add(1);
+                        overlapA.Add(1);
                     }
 
-                    if (float.TryParse(items[2], out tmp))
+                    if (float.TryParse(items[2], out value))
 	                {
-		                b.Add(float.Parse(items[2]));
+		                overlapB.Add(value);
 	                }
                     else
                     {
-                        b.Add(1);
+                        overlapB.Add(1);
                     }
                 }
                 reader.Close();
             }
 
-            this.UpdateOverlap(i.ToArray(), a.ToArray(), b.ToArray());
+            this.UpdateOverlap(indexes.ToArray(), overlapA.ToArray(), overlapB.ToArray());
         }
 
         /// <summary>
