@@ -18,7 +18,7 @@ using DaldaRen.Tools;
 namespace LidarTerminal
 {
     /// <summary>
-    /// The server side of 004's IRemoterControlService: its name gives the same actions, and only
+    /// The server side of DaldaRen's IRemoterControlService: its name gives the same actions, and only
     /// the operations that LANRemoter calls are declared.
     /// </summary>
     [ServiceContract(Name = "IRemoterControlService", SessionMode = SessionMode.Required, CallbackContract = typeof(IRemoterControlServiceCallback))]

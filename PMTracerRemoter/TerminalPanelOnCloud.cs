@@ -177,26 +177,23 @@ namespace PMTracerRemoter
         {
             // Each click uses a new proxy pointed at the configured server. The dialog opens with
             // Success or UserInfoInvalid, depending on whether the current identity checks out.
-            LoginSetupDlg proxy = new LoginSetupDlg();
-            MXProxy mX = new MXProxy();
-            mX.ServiceURL = PMTracerRemoter.Properties.Settings.Default.Server;
-            proxy.MXClient = mX;
-            if (mX.CheckIDInfo())
-                proxy.InitReason = LoginResult.Success;
+            LoginSetupDlg loginDlg = new LoginSetupDlg();
+            MXProxy mxProxy = new MXProxy();
+            mxProxy.ServiceURL = PMTracerRemoter.Properties.Settings.Default.Server;
+            loginDlg.MXClient = mxProxy;
+            if (mxProxy.CheckIDInfo())
+                loginDlg.InitReason = LoginResult.Success;
             else
-                proxy.InitReason = LoginResult.UserInfoInvalid;
+                loginDlg.InitReason = LoginResult.UserInfoInvalid;
 
-            bool? nullable = proxy.ShowDialog();
-            bool flag = true;
             // Only an explicit true result updates the greeting. False, or a dialog closed without
             // a result, keeps the old text.
-            if ((nullable.GetValueOrDefault() == flag) && nullable.HasValue)
+            if (loginDlg.ShowDialog() == true)
             {
-                _userNameBox.Text = string.Format("欢迎，{0}", mX.UserName);
+                _userNameBox.Text = string.Format("欢迎，{0}", mxProxy.UserName);
             } 
             // The proxy is logged out whatever the dialog returned.
-            mX.Logout();
-            mX = null;
+            mxProxy.Logout();
         }
         void btnChange_Click(object sender, RoutedEventArgs e)
         {

@@ -55,7 +55,7 @@ namespace PMTracerRemoter
 		}
 
 		public DetectMode DetectMode { get { return (DetectMode)GetValue(DetectModeProperty); } set { SetValue(DetectModeProperty, value); } }
-		public static readonly DependencyProperty DetectModeProperty = DependencyProperty.Register("DetectMode", typeof(DetectMode), typeof(CoaxialCamWindow), new UIPropertyMetadata(default(DetectMode)));
+		public static readonly DependencyProperty DetectModeProperty = DependencyProperty.Register("DetectMode", typeof(DetectMode), typeof(CoaxialCamWindow), new UIPropertyMetadata(DetectMode.Fix));
 
 		public Point FirstPoint { get { return (Point)GetValue(FirstPointProperty); } set { SetValue(FirstPointProperty, value); } }
 		/// <summary>
@@ -232,10 +232,10 @@ namespace PMTracerRemoter
 			//OCS调用，禁止再次进入
 			_tmCamState.Change(Timeout.Infinite, Timeout.Infinite);
 
-			float zr = Remoter.Instance.GetCoaxialCamZoomRate();
+			float zoomRate = Remoter.Instance.GetCoaxialCamZoomRate();
 			this.Dispatcher.BeginInvoke(new Action(() =>
 			{
-				ZoomRate = zr;
+				ZoomRate = zoomRate;
 			}));
 
 			lock (_tmCamState)

@@ -78,7 +78,7 @@ namespace PMTracerRemoter
         HikCamWindow _camWnd;
         EnvCamPanel _camPanel;
 
-        MapStyle[] _avaliableMapStyles = new MapStyle[] { MapStyle.Image, MapStyle.Notation, default(MapStyle) };
+        MapStyle[] _avaliableMapStyles = new MapStyle[] { MapStyle.Image, MapStyle.Notation, MapStyle.Bing_Hybrid };
 
         MapSource[] _avaliableMapSources = new MapSource[] { MapSource.Baidu, MapSource.Tianditu, MapSource.Google };
 
@@ -881,7 +881,7 @@ namespace PMTracerRemoter
         {
             // Switching views tears down and rebuilds map overlays, so the extent is saved and
             // restored so the user's zoom and position survive.
-            var extend = _map.Extent;
+            var extent = _map.Extent;
             switch (mode)
             {
                 case DaldaRen.Tools.DetectMode.Fix:
@@ -902,7 +902,7 @@ namespace PMTracerRemoter
                     }
             }
 
-            _map.Extent = extend;
+            _map.Extent = extent;
         }
 
         private void FixDetectDataView_SelectedAlgrithmsChanged(object sender, SelectedAlgrithmsChangedEventArgs e)
@@ -1500,17 +1500,17 @@ namespace PMTracerRemoter
                     {
                         var path = (string)key.GetValue("LocalMapPath");
                         key.Close();
-                        var fs = System.IO.Directory.GetDirectories(path);
-                        for (int i = 0; i < fs.Length; i++)
+                        var folders = System.IO.Directory.GetDirectories(path);
+                        for (int i = 0; i < folders.Length; i++)
                         {
                             int index = i;
                             Dispatcher.BeginInvoke(new Action(() =>
                             {
                                 _messagePanel.Message = string.Format("清理旧版地图文件夹 ... {0}", index + 1);
                             }));
-                            if (fs[i].Contains("GoogleMap") || fs[i].Contains("AMap") || fs[i].Contains("BaiduMap") || fs[i].Contains("Tianditu"))
+                            if (folders[i].Contains("GoogleMap") || folders[i].Contains("AMap") || folders[i].Contains("BaiduMap") || folders[i].Contains("Tianditu"))
                                 continue;
-                            System.IO.Directory.Delete(fs[i],true);
+                            System.IO.Directory.Delete(folders[i],true);
                         }
                         Dispatcher.BeginInvoke(new Action(() =>
                           {

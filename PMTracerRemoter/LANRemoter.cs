@@ -259,15 +259,15 @@ namespace PMTracerRemoter
         }
         public override float GetFakeHeadingOnInit()
         {
-            float x = float.NaN;
+            float fakeHeading = float.NaN;
             try
             {
-               x = Proxy.GetFakeHeadingOnInit();
+               fakeHeading = Proxy.GetFakeHeadingOnInit();
             }
             catch
             {
             }
-            return x;
+            return fakeHeading;
         }
         public override bool SetFakeHeadingOnInit(float fakeHeading)
         {
@@ -441,41 +441,41 @@ namespace PMTracerRemoter
 
         private void UpdateRuntimeParams()
         {
-            RuntimeParamsPackage params2 = Proxy.GetRuntimeParams();
-            if (Consumer.CurrentScan == null || params2.CurrentScan == null) Consumer.CurrentScan = params2.CurrentScan;
+            RuntimeParamsPackage runtimeParams = Proxy.GetRuntimeParams();
+            if (Consumer.CurrentScan == null || runtimeParams.CurrentScan == null) Consumer.CurrentScan = runtimeParams.CurrentScan;
             else
             {
-                if (Consumer.CurrentScan.StartAt == params2.CurrentScan.StartAt)
+                if (Consumer.CurrentScan.StartAt == runtimeParams.CurrentScan.StartAt)
                 {
-                    Consumer.CurrentScan.EndAt = params2.CurrentScan.EndAt;
-                    Consumer.CurrentScan.Location = params2.CurrentScan.Location;
+                    Consumer.CurrentScan.EndAt = runtimeParams.CurrentScan.EndAt;
+                    Consumer.CurrentScan.Location = runtimeParams.CurrentScan.Location;
                 }
-                else Consumer.CurrentScan = params2.CurrentScan;
+                else Consumer.CurrentScan = runtimeParams.CurrentScan;
             }
-            Consumer.Elevation = params2.Elevation;
-            Consumer.Heading = params2.Heading;
-            Consumer.UnitLocation = params2.UnitLocation;
-            Consumer.RelayStates = params2.RelayStates;
-            Consumer.EnvTemperature = params2.EnvTemperature;
-            Consumer.EnvHumidity = params2.EnvHumidity;
-            Consumer.InsideHumidity = params2.InsideHumidity;
-            Consumer.InsideTemperature = params2.InsideTemperature;
-            Consumer.LaserEnergy = params2.LaserEnergy;
-            Consumer.Frequency = params2.Frequency;
-            Consumer.LaserWarnnings = params2.LaserWarnnings;
-            Consumer.LaserAge = params2.LaserAge;
-            Consumer.LaserLDTemperature = params2.LaserLDTemp;
-            Consumer.LaserCrystalTemperature = params2.LaserCrystalTemp;
-            Consumer.LaserShellTemperature = params2.LaserShellTemp;
-            Consumer.DevicePowerConsumption = params2.DevicePowerConsumption;
-            Consumer.AtomPressure = params2.AtomPressure;
-            Consumer.AcquisitionProgress = params2.AcquisitionProgress;
-            Consumer.StorageTotalSpace = params2.StorageTotalSpace;
-            Consumer.StorageUsed = params2.StorageUsed;
-            Consumer.WindDirection = params2.WindDirection;
-            Consumer.WindSpeed = params2.WindSpeed;
-            Consumer.DewPoint = params2.DewPoint;
-            Consumer.RainRate = params2.RainRate;
+            Consumer.Elevation = runtimeParams.Elevation;
+            Consumer.Heading = runtimeParams.Heading;
+            Consumer.UnitLocation = runtimeParams.UnitLocation;
+            Consumer.RelayStates = runtimeParams.RelayStates;
+            Consumer.EnvTemperature = runtimeParams.EnvTemperature;
+            Consumer.EnvHumidity = runtimeParams.EnvHumidity;
+            Consumer.InsideHumidity = runtimeParams.InsideHumidity;
+            Consumer.InsideTemperature = runtimeParams.InsideTemperature;
+            Consumer.LaserEnergy = runtimeParams.LaserEnergy;
+            Consumer.Frequency = runtimeParams.Frequency;
+            Consumer.LaserWarnnings = runtimeParams.LaserWarnnings;
+            Consumer.LaserAge = runtimeParams.LaserAge;
+            Consumer.LaserLDTemperature = runtimeParams.LaserLDTemp;
+            Consumer.LaserCrystalTemperature = runtimeParams.LaserCrystalTemp;
+            Consumer.LaserShellTemperature = runtimeParams.LaserShellTemp;
+            Consumer.DevicePowerConsumption = runtimeParams.DevicePowerConsumption;
+            Consumer.AtomPressure = runtimeParams.AtomPressure;
+            Consumer.AcquisitionProgress = runtimeParams.AcquisitionProgress;
+            Consumer.StorageTotalSpace = runtimeParams.StorageTotalSpace;
+            Consumer.StorageUsed = runtimeParams.StorageUsed;
+            Consumer.WindDirection = runtimeParams.WindDirection;
+            Consumer.WindSpeed = runtimeParams.WindSpeed;
+            Consumer.DewPoint = runtimeParams.DewPoint;
+            Consumer.RainRate = runtimeParams.RainRate;
         }
 
         private void UpdateItemsStatu()
