@@ -117,7 +117,7 @@ namespace PMTracerRemoter
         private float _heading;
         private float _elevation;
         private float _laserEnergy;
-        private float _enertyFactor = 1;
+        private float _energyFactor = 1;
         private bool _useFactorForEnergy;
         private float _frequency;
         private float _insideTemperature;
@@ -131,19 +131,19 @@ namespace PMTracerRemoter
         private float _rainRate;
         private int _relayStates;
         private int _laserWarnnings;
-        private System.Int32 _laserAge;
-        private System.Int32 _maxLaserAge;
+        private int _laserAge;
+        private int _maxLaserAge;
         private float _laserLDTemp;
         private float _laserCrystalTemp;
         private float _laserShellTemp;
         private float _devicePowerConsumption;
-        private System.Int32 _acquisitionProgress;
+        private int _acquisitionProgress;
         private float _storageUsed;
         private float _storageTotalSpace;
         private float[] _avaliableDetectResolutions;
         private bool _enableAtomSensor = false;
         private bool _enableRemoteCam = false;
-        private bool _enalbeEnvCam = false;
+        private bool _enableEnvCam = false;
         private LidarMode _lidarMode = LidarMode.Local;
         private XError _latestError = XError.NoError;
         
@@ -599,12 +599,12 @@ namespace PMTracerRemoter
         }
         public Single EnergyFactor
         {
-            get { return _enertyFactor; }
+            get { return _energyFactor; }
             set
             {
-                if (_enertyFactor != value)
+                if (_energyFactor != value)
                 {
-                    _enertyFactor = value;
+                    _energyFactor = value;
                     NotifyPropertyChanged("EnergyFactor");
                 }
             }
@@ -887,13 +887,13 @@ namespace PMTracerRemoter
         {
             get
             {
-                return _enalbeEnvCam;
+                return _enableEnvCam;
             }
             set
             {
-                if (_enalbeEnvCam != value)
+                if (_enableEnvCam != value)
                 {
-                    _enalbeEnvCam = value;
+                    _enableEnvCam = value;
                     NotifyPropertyChanged("EnableEnvCam");
                 }
             }
@@ -963,9 +963,7 @@ namespace PMTracerRemoter
         /// </summary>
         public LidarMode? SetLidarMode(LidarMode mode)
         {
-            LidarMode? ret = null;
-            ret = this.EndPoint.SetLidarMode(mode);            
-            return ret;
+            return this.EndPoint.SetLidarMode(mode);
         }
         public void StartAcquisitionAsync()
         {
@@ -1057,7 +1055,7 @@ namespace PMTracerRemoter
             {
                 _isAutoAcquiring = true;
                 _rtStartupTime = DateTime.Now;
-                _tmrForRTData.Change(0, -1);
+                _tmrForRTData.Change(0, Timeout.Infinite);
             }
         }        
         /// <summary>
@@ -1077,13 +1075,13 @@ namespace PMTracerRemoter
         private void StartRTDataTimer()
         {
             if(DetectParameters.Duration < 30)
-                _tmrForRTData.Change(30000, -1);
+                _tmrForRTData.Change(30000, Timeout.Infinite);
             else
-                _tmrForRTData.Change(DetectParameters.Duration * 1000, -1);
+                _tmrForRTData.Change(DetectParameters.Duration * 1000, Timeout.Infinite);
         }
         private void StopRTDataTimer()
         {
-            _tmrForRTData.Change(-1, -1);
+            _tmrForRTData.Change(Timeout.Infinite, Timeout.Infinite);
         }
         /// <summary>
         /// Re-arms the timer only while polling is still wanted.
