@@ -24,7 +24,6 @@ namespace PMTracerRemoter
         {
             if (_tip == null)
             {
-                ResourceDictionary dict = new ResourceDictionary();
                 MarkerSymbol sym = new MarkerSymbol();
                 sym.ControlTemplate = Application.Current.Resources["PickingDataTip"] as ControlTemplate;
                 _tip = new Graphic();
@@ -64,8 +63,6 @@ namespace PMTracerRemoter
             {
                 LidarRawData raw = Graph.RawDatas.Collection[bound.X];
 
-                MapPoint scanPt = new MapPoint(Graph.ScanInfo.Location.Longitude, Graph.ScanInfo.Location.Latitude);
-                scanPt = ESRI.ArcGIS.Client.Bing.Transform.GeographicToWebMercator(scanPt);
                 MapPoint geoPt = ESRI.ArcGIS.Client.Bing.Transform.WebMercatorToGeographic(pt);
                 GeoLocation destLoc = new GeoLocation((float)geoPt.X, (float)geoPt.Y, (float)geoPt.Z);
                 double distance = GeoHelper.GetDistance(destLoc, Graph.ScanInfo.Location) * 1000;

@@ -182,7 +182,7 @@ namespace PMTracerRemoter
                 // The cloud tab is re-enabled only when the link has returned to the default state
                 // and the user is no longer requesting an active connection. A LAN connect
                 // disables it.
-                if (e.NewState == default(DaldaRen.Tools.RemoterState) && !Remoter.Instance.EnableActive)
+                if (e.NewState == DaldaRen.Tools.RemoterState.Unconnected && !Remoter.Instance.EnableActive)
                     tabItemWANEndpoint.IsEnabled = true;
                 CommandManager.InvalidateRequerySuggested();
             }));
