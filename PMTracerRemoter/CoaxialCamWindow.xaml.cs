@@ -17,7 +17,7 @@ using DaldaRen;
 
 namespace PMTracerRemoter
 {
-	public partial class CoaxialCamWindow : global::System.Windows.Window
+	public partial class CoaxialCamWindow : Window
 	{
 		#region private fields
 
@@ -358,7 +358,7 @@ namespace PMTracerRemoter
 	/// Same wrapping, but the boundary comes in as the second bound value rather than from the
 	/// parameter; ConvertBack writes only the point and returns null for the boundary.
 	/// </summary>
-	public class PointViewBoundaryConverter2 : IMultiValueConverter
+	public class PointViewBoundaryMultiConverter : IMultiValueConverter
 	{
 		public object Convert(object[] values, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{

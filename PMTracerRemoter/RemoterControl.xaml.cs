@@ -28,7 +28,7 @@ namespace PMTracerRemoter
 		}
 
 		public static readonly DependencyProperty DetectModeProperty =
-			DependencyProperty.Register("DetectMode", typeof(DetectMode), typeof(RemoterControl), new FrameworkPropertyMetadata(default(DetectMode), new PropertyChangedCallback(OnDetectModePropertyChanged)));
+			DependencyProperty.Register("DetectMode", typeof(DetectMode), typeof(RemoterControl), new FrameworkPropertyMetadata(DetectMode.Fix, new PropertyChangedCallback(OnDetectModePropertyChanged)));
 
 		static void OnDetectModePropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
 		{
