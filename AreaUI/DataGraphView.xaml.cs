@@ -564,10 +564,10 @@ namespace AreaUI
                     {
                         try
                         {
-                            Graphic flag = new Graphic();
-                            flag.Symbol = new SimpleLineSymbol(Colors.Green, 2);
+                            Graphic outline = new Graphic();
+                            outline.Symbol = new SimpleLineSymbol(Colors.Green, 2);
                             Polyline polyline = new Polyline();
-                            flag.Geometry = polyline;
+                            outline.Geometry = polyline;
                             // Each line is split on single spaces, so repeated spaces yield empty
                             // fields whose double.Parse throws, and the whole line is then skipped
                             // by the empty catch below.
@@ -647,7 +647,7 @@ namespace AreaUI
                             // Adding happens only after every field has parsed, so a bad line adds
                             // nothing to the layer.
                             _targetsLayer.Graphics.Add(label);
-                            _targetsLayer.Graphics.Add(flag);
+                            _targetsLayer.Graphics.Add(outline);
                         }
                         catch (Exception)
                         {
