@@ -496,12 +496,12 @@ namespace DSP
                     rArray[i] = (i + IMin + 1) * resolution;
                 }
 
-                float PR1 = 0;
-                float PR2 = 0;
-                H_Slop.polyfit(rArray, lnPr, ref PR1, ref PR2);
+                float intercept = 0;
+                float slope = 0;
+                H_Slop.polyfit(rArray, lnPr, ref intercept, ref slope);
 
-                extSlopeParams[3] = PR2 * rArray[count - 1] + PR1;
-                extSlopeParams[1] = PR2 * rArray[0] + PR1;
+                extSlopeParams[3] = slope * rArray[count - 1] + intercept;
+                extSlopeParams[1] = slope * rArray[0] + intercept;
 
                 float midR = (rArray[0] + rArray[count - 1]) / 2;
                 float ext0 = 0;
@@ -516,7 +516,7 @@ namespace DSP
                 float correction = 1 / ext0 * (ext1 - ext0) / resolution / 2;
                 // Extinction = -slope/2 minus the molecular term plus the correction. Multiplying
                 // by 1000 turns per metre into per kilometre.
-                ext_slope = (-PR2 / 2 - ext0 + correction) * 1000;
+                ext_slope = (-slope / 2 - ext0 + correction) * 1000;
 
                 //线性相关系数
                 float Mean1 = 0;
@@ -524,7 +524,7 @@ namespace DSP
                 for (int i = 0; i < count; i++)
                 {
                     Mean1 = Mean1 + lnPr[i];
-                    Mean2 = Mean2 + (PR2 * rArray[i] + PR1);
+                    Mean2 = Mean2 + (slope * rArray[i] + intercept);
                 }
                 Mean1 /= count;
                 Mean2 /= count;
@@ -535,8 +535,8 @@ namespace DSP
                 for (int i = 0; i < count - 1; i++)
                 {
                     Sigma1 = Sigma1 + (lnPr[i] - Mean1) * (lnPr[i] - Mean1);
-                    Sigma2 = Sigma2 + (PR2 * rArray[i] + PR1 - Mean2) * (PR2 * rArray[i] + PR1 - Mean2);
-                    SigmaMul = SigmaMul + (lnPr[i] - Mean1) * (PR2 * rArray[i] + PR1 - Mean2);
+                    Sigma2 = Sigma2 + (slope * rArray[i] + intercept - Mean2) * (slope * rArray[i] + intercept - Mean2);
+                    SigmaMul = SigmaMul + (lnPr[i] - Mean1) * (slope * rArray[i] + intercept - Mean2);
                 }
                 Sigma1 /= count;
                 Sigma2 /= count;
@@ -579,9 +579,9 @@ namespace DSP
                 rArray[i - IMin] = (i + 1) * resolution;
             }
 
-            float PR1 = 0;
-            float PR2 = 0;
-            H_Slop.polyfit(rArray, LnPrArray, ref PR1, ref PR2);
+            float intercept = 0;
+            float slope = 0;
+            H_Slop.polyfit(rArray, LnPrArray, ref intercept, ref slope);
 
 
             float DZ = (IMin + IMax + 1) / 2 * resolution;
@@ -607,7 +607,7 @@ namespace DSP
             out Cal1);
 
             float Cal2 = 1 / tmpCal1 * (Cal - tmpCal1) / resolution / 2;
-            F_Const0 = (float)(-1 * PR2 / 2 - tmpCal1 + Cal2);
+            F_Const0 = (float)(-1 * slope / 2 - tmpCal1 + Cal2);
         }
 
 
@@ -687,15 +687,15 @@ namespace DSP
                 Array.Copy(LnPrArray, i, sub1, 0, wndSize);
                 Array.Copy(rArray, i, sub2, 0, wndSize);
 
-                float PR1 = 0;
-                float PR2 = 0;
-                H_Slop.polyfit(sub2, sub1, ref PR1, ref PR2);
+                float intercept = 0;
+                float slope = 0;
+                H_Slop.polyfit(sub2, sub1, ref intercept, ref slope);
                 float Mean1 = 0;
                 float Mean2 = 0;
                 for (int j = 0; j < wndSize; j++)
                 {
                     Mean1 = Mean1 + sub1[j];
-                    Mean2 = Mean2 + (PR2 * sub2[j] + PR1);
+                    Mean2 = Mean2 + (slope * sub2[j] + intercept);
                 }
                 Mean1 /= wndSize;
                 Mean2 /= wndSize;
@@ -705,8 +705,8 @@ namespace DSP
                 for (int j = 0; j < wndSize - 1; j++)
                 {
                     Sigma1 = Sigma1 + (float)Math.Pow(sub1[j] - Mean1, 2);
-                    Sigma2 = Sigma2 + (float)Math.Pow(PR2 * sub2[j] + PR1 - Mean2, 2);
-                    SigmaMul = SigmaMul + (sub1[j] - Mean1) * (PR2 * sub2[j] + PR1 - Mean2);
+                    Sigma2 = Sigma2 + (float)Math.Pow(slope * sub2[j] + intercept - Mean2, 2);
+                    SigmaMul = SigmaMul + (sub1[j] - Mean1) * (slope * sub2[j] + intercept - Mean2);
                 }
                 Sigma1 /= wndSize;
                 Sigma2 /= wndSize;
@@ -742,16 +742,16 @@ namespace DSP
                     out Cal1);
 
                     float Cal2 = 1 / tmpCal1 * (Cal - tmpCal1) / resolution / 2;
-                    F_Const0 = (float)(-1 * PR2 / 2 - tmpCal1 + Cal2);
+                    F_Const0 = (float)(-1 * slope / 2 - tmpCal1 + Cal2);
 
                     // Diagnostic layout: [0] fitted ln at start, [1] start range, [2] fitted ln at
                     // end, [3] end range, [4] correlation. This order differs from C_slop's.
                     if (dignostic)
                     {
                         extAerosolParams[1] = sub2[0];
-                        extAerosolParams[0] = PR2 * sub2[0] + PR1;
+                        extAerosolParams[0] = slope * sub2[0] + intercept;
                         extAerosolParams[3] = sub2[wndSize - 1];
-                        extAerosolParams[2] = PR2 * sub2[wndSize - 1] + PR1;
+                        extAerosolParams[2] = slope * sub2[wndSize - 1] + intercept;
                         extAerosolParams[4] = R2;
                     }
                     return;
