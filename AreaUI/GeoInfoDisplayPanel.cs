@@ -59,11 +59,11 @@ namespace AreaUI
             }
             _refreshedLoc = newLoc;
             //异步更新GPS坐标与定位
-            BackgroundWorker bgMethods = new BackgroundWorker();
+            BackgroundWorker worker = new BackgroundWorker();
             // The coordinate text and the decoded place name are built on a worker thread;
             // UpdateLocationInfo hands the result to the UI thread. Only the latest location's
             // result is kept, so an older decode that ends later does not overwrite it.
-            bgMethods.DoWork += (sender,e) =>
+            worker.DoWork += (sender,e) =>
             {
                 string gpsString;
                 if (newLoc == null)
@@ -81,7 +81,7 @@ namespace AreaUI
                 }
                 UpdateLocationInfo();
             };
-            bgMethods.RunWorkerAsync();
+            worker.RunWorkerAsync();
         }
         private string _gpsString = "";
         private string _locInfoString = "";
