@@ -586,28 +586,28 @@ namespace DSP
 
             float DZ = (IMin + IMax + 1) / 2 * resolution;
             float DZLN1 = ((IMin + IMax + 1) / 2 + 1) * resolution;
-            float tmpCal1 = 0;
-            float tmpCal2 = 0;
-            float Cal = 0;
-            float Cal1 = 0;
+            float ext0 = 0;
+            float bs0 = 0;
+            float ext1 = 0;
+            float bs1 = 0;
             C61(temperature,
             pitch,
             pressure,
             altitude,
             DZ,
-            out tmpCal1,
-            out tmpCal2);
+            out ext0,
+            out bs0);
 
             C61(temperature,
             pitch,
             pressure,
             altitude,
             DZLN1,
-            out Cal,
-            out Cal1);
+            out ext1,
+            out bs1);
 
-            float Cal2 = 1 / tmpCal1 * (Cal - tmpCal1) / resolution / 2;
-            F_Const0 = (float)(-1 * slope / 2 - tmpCal1 + Cal2);
+            float correction = 1 / ext0 * (ext1 - ext0) / resolution / 2;
+            F_Const0 = (float)(-1 * slope / 2 - ext0 + correction);
         }
 
 
@@ -721,28 +721,28 @@ namespace DSP
 
                     float DZ = (I0 + 1) * resolution;
                     float DZLN1 = (I0 + 1 + 1) * resolution;
-                    float tmpCal1 = 0;
-                    float tmpCal2 = 0;
-                    float Cal = 0;
-                    float Cal1 = 0;
+                    float ext0 = 0;
+                    float bs0 = 0;
+                    float ext1 = 0;
+                    float bs1 = 0;
                     C61(temperature,
                     pitch,
                     pressure,
                     altitude,
                     DZ,
-                    out tmpCal1,
-                    out tmpCal2);
+                    out ext0,
+                    out bs0);
 
                     C61(temperature,
                     pitch,
                     pressure,
                     altitude,
                     DZLN1,
-                    out Cal,
-                    out Cal1);
+                    out ext1,
+                    out bs1);
 
-                    float Cal2 = 1 / tmpCal1 * (Cal - tmpCal1) / resolution / 2;
-                    F_Const0 = (float)(-1 * slope / 2 - tmpCal1 + Cal2);
+                    float correction = 1 / ext0 * (ext1 - ext0) / resolution / 2;
+                    F_Const0 = (float)(-1 * slope / 2 - ext0 + correction);
 
                     // Diagnostic layout: [0] fitted ln at start, [1] start range, [2] fitted ln at
                     // end, [3] end range, [4] correlation. This order differs from C_slop's.
@@ -1233,8 +1233,8 @@ namespace DSP
             int IMax = (int)(rMax / resolution);
 
             float DZ = 0;
-            float[] tmpCal1 = new float[I];
-            float[] tmpCal2 = new float[I];
+            float[] molecularExt = new float[I];
+            float[] molecularBs = new float[I];
             cal = new float[I];
             for (int i = 0; i < IMax - 1; i++)
             {
@@ -1247,16 +1247,16 @@ namespace DSP
                     pressure,
                     altitude,
                     DZ,
-                    out tmpCal1[j],
-                    out tmpCal2[j]);
+                    out molecularExt[j],
+                    out molecularBs[j]);
                     C61(temperature,
                     pitch,
                     pressure,
                     altitude,
                     DZ + resolution,
-                    out tmpCal1[j + 1],
-                    out tmpCal2[j + 1]);
-                    cal[i] = cal[i] + ((tmpCal1[j] + tmpCal1[j + 1]) / 2 * resolution);
+                    out molecularExt[j + 1],
+                    out molecularBs[j + 1]);
+                    cal[i] = cal[i] + ((molecularExt[j] + molecularExt[j + 1]) / 2 * resolution);
                 }
             }
 
@@ -1265,11 +1265,11 @@ namespace DSP
             pressure,
             altitude,
             IMax * resolution,
-            out tmpCal1[IMax - 1],
-            out tmpCal2[IMax - 1]);
+            out molecularExt[IMax - 1],
+            out molecularBs[IMax - 1]);
 
             // The rMax bin reuses the sum of the bin before it plus one more trapezoid.
-            cal[IMax - 1] = cal[IMax - 2] + (((tmpCal1[IMax - 1] + tmpCal1[IMax - 2]) / 2) * resolution);
+            cal[IMax - 1] = cal[IMax - 2] + (((molecularExt[IMax - 1] + molecularExt[IMax - 2]) / 2) * resolution);
 
 
             for (int i = IMax; i < I - 1; i++)
@@ -1283,16 +1283,16 @@ namespace DSP
                     pressure,
                     altitude,
                     DZ,
-                    out tmpCal1[j],
-                    out tmpCal2[j]);
+                    out molecularExt[j],
+                    out molecularBs[j]);
                     C61(temperature,
                     pitch,
                     pressure,
                     altitude,
                     DZ + resolution,
-                    out tmpCal1[j + 1],
-                    out tmpCal2[j + 1]);
-                    cal[i] = cal[i] + ((tmpCal1[j] + tmpCal1[j + 1]) / 2 * resolution);
+                    out molecularExt[j + 1],
+                    out molecularBs[j + 1]);
+                    cal[i] = cal[i] + ((molecularExt[j] + molecularExt[j + 1]) / 2 * resolution);
                 }
             }
         }
