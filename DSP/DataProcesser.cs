@@ -664,38 +664,38 @@ namespace DSP
                 rArray[i - IMin] = (i + 1) * resolution;
             }
 
-            double[] LnPrArray2 = new double[LnPrArray.Length];
+            double[] smoothedLnPr = new double[LnPrArray.Length];
 
 
 
             // 51-point, degree-4 Savitzky–Golay smoothing (derivative order 0) of ln P before the
             // windows are tested.
             SavitzkyGolay sgFilter = new SavitzkyGolay(51, 0, 4);
-            sgFilter.Apply(LnPrArrayD, LnPrArray2);
+            sgFilter.Apply(LnPrArrayD, smoothedLnPr);
 
             for (int i = 0; i < LnPrArray.Length; i++)
             {
-                LnPrArray[i] = (float)LnPrArray2[i];
+                LnPrArray[i] = (float)smoothedLnPr[i];
             }
 
             // The loop stops at i = 1, so a window starting exactly at IMin is never tested.
             for (int i = IMax - IMin - wndSize; i > 0; i--)
             {
                 //计算移动窗口中是否有线性区域
-                float[] sub1 = new float[wndSize];
-                float[] sub2 = new float[wndSize];
-                Array.Copy(LnPrArray, i, sub1, 0, wndSize);
-                Array.Copy(rArray, i, sub2, 0, wndSize);
+                float[] lnPrWindow = new float[wndSize];
+                float[] rWindow = new float[wndSize];
+                Array.Copy(LnPrArray, i, lnPrWindow, 0, wndSize);
+                Array.Copy(rArray, i, rWindow, 0, wndSize);
 
                 float intercept = 0;
                 float slope = 0;
-                H_Slop.polyfit(sub2, sub1, ref intercept, ref slope);
+                H_Slop.polyfit(rWindow, lnPrWindow, ref intercept, ref slope);
                 float Mean1 = 0;
                 float Mean2 = 0;
                 for (int j = 0; j < wndSize; j++)
                 {
-                    Mean1 = Mean1 + sub1[j];
-                    Mean2 = Mean2 + (slope * sub2[j] + intercept);
+                    Mean1 = Mean1 + lnPrWindow[j];
+                    Mean2 = Mean2 + (slope * rWindow[j] + intercept);
                 }
                 Mean1 /= wndSize;
                 Mean2 /= wndSize;
@@ -704,9 +704,9 @@ namespace DSP
                 float SigmaMul = 0;
                 for (int j = 0; j < wndSize - 1; j++)
                 {
-                    Sigma1 = Sigma1 + (float)Math.Pow(sub1[j] - Mean1, 2);
-                    Sigma2 = Sigma2 + (float)Math.Pow(slope * sub2[j] + intercept - Mean2, 2);
-                    SigmaMul = SigmaMul + (sub1[j] - Mean1) * (slope * sub2[j] + intercept - Mean2);
+                    Sigma1 = Sigma1 + (float)Math.Pow(lnPrWindow[j] - Mean1, 2);
+                    Sigma2 = Sigma2 + (float)Math.Pow(slope * rWindow[j] + intercept - Mean2, 2);
+                    SigmaMul = SigmaMul + (lnPrWindow[j] - Mean1) * (slope * rWindow[j] + intercept - Mean2);
                 }
                 Sigma1 /= wndSize;
                 Sigma2 /= wndSize;
@@ -748,10 +748,10 @@ namespace DSP
                     // end, [3] end range, [4] correlation. This order differs from C_slop's.
                     if (dignostic)
                     {
-                        extAerosolParams[1] = sub2[0];
-                        extAerosolParams[0] = slope * sub2[0] + intercept;
-                        extAerosolParams[3] = sub2[wndSize - 1];
-                        extAerosolParams[2] = slope * sub2[wndSize - 1] + intercept;
+                        extAerosolParams[1] = rWindow[0];
+                        extAerosolParams[0] = slope * rWindow[0] + intercept;
+                        extAerosolParams[3] = rWindow[wndSize - 1];
+                        extAerosolParams[2] = slope * rWindow[wndSize - 1] + intercept;
                         extAerosolParams[4] = R2;
                     }
                     return;
