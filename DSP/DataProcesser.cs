@@ -1527,11 +1527,7 @@ namespace DSP
         {
 
             double[] ABPR = new double[APr.Length];
-            double[] ABPRL1 = new double[APr.Length];
-            double[] ABPRLn1 = new double[APr.Length];
-            double[] ABPRLn2 = new double[APr.Length];
 
-            float sinPitch = (float)System.Math.Sin(DegToRad * AnglePitch);
             for (int i = 0; i < ABPR.Length; i++)
             {
                 ABPR[i] = APr[i] + BPr[i] * ChanalRatio;
@@ -1601,38 +1597,38 @@ namespace DSP
                 }
             }
 
-            int Max = -1;
+            int minIndex = -1;
 
 
 
             for (int j = 0; j < 2; j++)     //根据一阶导数带情况求出第一个，第二个边界层频次
             {
-                if (Max != -1 && j < 2)
+                if (minIndex != -1 && j < 2)
                 {
                     // Before the second search, ±12 bins around the first pick are zeroed so the
                     // same layer cannot be found twice.
-                    ZeroFromCenterPoint(A1PRL1, Max, 12, 12);
+                    ZeroFromCenterPoint(A1PRL1, minIndex, 12, 12);
                 }
 
-                double Min = double.MaxValue;
+                double minValue = double.MaxValue;
 
 
                 for (int i = 0; i < A1PRL1.Length; i++)
                 {
                     if (j < 2)
-                        if ((A1PRL1[i] < Min))
+                        if ((A1PRL1[i] < minValue))
                         {
-                            Max = i;
-                            Min = A1PRL1[i];
+                            minIndex = i;
+                            minValue = A1PRL1[i];
                         }
                 }
 
                 // A minimum is accepted only if it is non-zero and the 7 bins centred on it are
                 // all strictly negative. This rejects single-bin spikes.
-                if (j < 2 && Min != 0 && GetArrayConsistent(A1PRL1, Max, 3, 3, 0, false))  //分别求两次最小值
+                if (j < 2 && minValue != 0 && GetArrayConsistent(A1PRL1, minIndex, 3, 3, 0, false))  //分别求两次最小值
                 {
                     // The slant bin is converted to height above the lidar by the elevation sine.
-                    PBL[j] = Max * resolution * sinPitch;
+                    PBL[j] = minIndex * resolution * sinPitch;
                 }
             }
             //求边界层
@@ -1700,23 +1696,23 @@ namespace DSP
                 }
             }
 
-            int Max = -1;
+            int maxIndex = -1;
 
             for (int j = 0; j < 4; j++)
             {
                 // Between picks ±4 bins are zeroed so the same edge is not counted again.
-                if (Max != -1)
-                    ZeroFromCenterPoint(A1PRL1, Max, 4, 4);
+                if (maxIndex != -1)
+                    ZeroFromCenterPoint(A1PRL1, maxIndex, 4, 4);
 
-                double Min = double.MinValue;
+                double maxValue = double.MinValue;
 
                 // Bins below 30 are never candidates, whatever the 60 m limit gives in bins.
                 for (int i = 30; i < A1PRL1.Length; i++)
                 {
-                    if (A1PRL1[i] > Min)
+                    if (A1PRL1[i] > maxValue)
                     {
-                        Max = i;
-                        Min = A1PRL1[i];
+                        maxIndex = i;
+                        maxValue = A1PRL1[i];
                     }
                 }
 
@@ -1729,9 +1725,9 @@ namespace DSP
 
                 // The pick needs a positive signal for 7 bins above it and a positive gradient for
                 // ±4 bins around it. Picks too near either array end fail the bounds check.
-                if (GetArrayConsistent(ABPR, Max, 0, 7, 0, true) && GetArrayConsistent(A1PRL1, Max, 4, 4, 0, true))
+                if (GetArrayConsistent(ABPR, maxIndex, 0, 7, 0, true) && GetArrayConsistent(A1PRL1, maxIndex, 4, 4, 0, true))
                 {
-                    CloudBase[j] = Max * resolution * sinPitch;
+                    CloudBase[j] = maxIndex * resolution * sinPitch;
                 }
             }
 
