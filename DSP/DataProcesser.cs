@@ -1815,23 +1815,23 @@ namespace DSP
             float[] totalABPr,
             float[] lnPr2)
         {
-            double[] arr2 = new double[lnPr2.Length];
-            double[] lnArr = new double[lnPr2.Length];
+            double[] lnTotalPr = new double[lnPr2.Length];
+            double[] smoothedLnPr = new double[lnPr2.Length];
             for (int i = 0; i < APr.Length; i++)
             {
-                totalABPr[i] = (float)(APr[i] + BPr[i] * ChanalRatio);
-                arr2[i] = System.Math.Log(totalABPr[i]);
+                totalABPr[i] = APr[i] + BPr[i] * ChanalRatio;
+                lnTotalPr[i] = System.Math.Log(totalABPr[i]);
 
                 APrFinal[i] = APr[i] * (float)(Math.Pow(10, -6));
                 BPrFinal[i] = BPr[i] * (float)(Math.Pow(10, -6));
             }
 
             SavitzkyGolay sgFilter = new SavitzkyGolay(51, 0, 4);
-            sgFilter.Apply(arr2, lnArr);
+            sgFilter.Apply(lnTotalPr, smoothedLnPr);
 
             for (int i = 0; i < lnPr2.Length; i++)
             {
-                lnPr2[i] = (float)lnArr[i];
+                lnPr2[i] = (float)smoothedLnPr[i];
             }
         }
 
@@ -1979,27 +1979,27 @@ namespace DSP
         /// Shifts by idx bins and fills the vacated end with zeros. A positive idx moves data
         /// toward higher indices. A shift as large as the array, or a null input, returns null.
         /// </summary>
-        private static int[] TranslationArray(int[] orign, int idx)
+        private static int[] TranslationArray(int[] origin, int idx)
         {
-            int[] temp = null;
-            if (orign != null && orign.Length > Math.Abs(idx))      //传入这里的参数可能为负数
+            int[] shifted = null;
+            if (origin != null && origin.Length > Math.Abs(idx))      //传入这里的参数可能为负数
             {
-                temp = new int[orign.Length];
-                Helper.ZeroMe(temp);
+                shifted = new int[origin.Length];
+                Helper.ZeroMe(shifted);
                 if (idx > 0)
                 {
-                    for (int i = idx; i < orign.Length; i++)
-                        temp[i] = orign[i - idx];
+                    for (int i = idx; i < origin.Length; i++)
+                        shifted[i] = origin[i - idx];
                 }
                 else
                 {
-                    for (int i = 0; i < orign.Length - Math.Abs(idx); i++)
+                    for (int i = 0; i < origin.Length - Math.Abs(idx); i++)
                     {
-                        temp[i] = orign[i + Math.Abs(idx)];
+                        shifted[i] = origin[i + Math.Abs(idx)];
                     }
                 }
             }
-            return temp;
+            return shifted;
         }
         #endregion
     }
