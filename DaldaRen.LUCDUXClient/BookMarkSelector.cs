@@ -153,9 +153,9 @@ namespace DaldaRen.LUCDUXClient
             {
                 BookMarks.Clear();
                 var bookmarks = (IEnumerable<BookMarkModel>)e.Result;
-                foreach (BookMarkModel b in bookmarks)
+                foreach (BookMarkModel bookmark in bookmarks)
                 {
-                    BookMarks.Add(b);
+                    BookMarks.Add(bookmark);
                 }
                 if (EndLoad != null) EndLoad(this, new EventArgs());
             });

@@ -31,7 +31,7 @@ namespace DaldaRen.LUCDUXClient
         /// </summary>
         private LidarDataChartControl _dataChart;
         private Plotter2DEx _temperatureChart,_humidityChart, _atomPressureChart,_energyChart;
-        private LineGraphEx _insideTempLine, _envTempLine,_laserTempLine, _insideHumidityLine, _envHumidityLine,_atomPressureLine,_engergyLine;
+        private LineGraphEx _insideTempLine, _envTempLine,_laserTempLine, _insideHumidityLine, _envHumidityLine,_atomPressureLine,_energyLine;
         /// <summary>
         /// Set once the parts and lines exist. OnRawDatasChanged checks it because RawDatas can
         /// change before the template is applied, when every line field is still null.
@@ -92,10 +92,10 @@ namespace DaldaRen.LUCDUXClient
             legendItem = new ShowValueLengendItem { DisplayName = "大气压" };
             legendItem.SetBinding(ShowValueLengendItem.ValueProperty, new Binding("SelectedData.AtomPressure") { Source = this, StringFormat = "{0:F1}mbar" });
             NewLegend.SetDescription(_atomPressureLine, legendItem);
-            this._engergyLine = new LineGraphEx { Stroke = new SolidColorBrush(Colors.OrangeRed), StrokeThickness = 1 };
+            this._energyLine = new LineGraphEx { Stroke = new SolidColorBrush(Colors.OrangeRed), StrokeThickness = 1 };
             legendItem = new ShowValueLengendItem { DisplayName = "激光能量" };
             legendItem.SetBinding(ShowValueLengendItem.ValueProperty, new Binding("SelectedData.Energy") { Source = this, StringFormat = "{0:F1}µJ" });
-            NewLegend.SetDescription(_engergyLine, legendItem);
+            NewLegend.SetDescription(_energyLine, legendItem);
 
             
             _temperatureChart.Viewport.ClipToBoundsEnlargeFactor = 1;
@@ -132,7 +132,7 @@ namespace DaldaRen.LUCDUXClient
             _humidityChart.Children.Add(_insideHumidityLine);
             _humidityChart.Children.Add(_envHumidityLine);
             _atomPressureChart.Children.Add(_atomPressureLine);
-            _energyChart.Children.Add(_engergyLine);
+            _energyChart.Children.Add(_energyLine);
             OnRawDatasChanged();
 
             // PerformLoad runs last, after the ranges, labels, lines and data are in place.
@@ -154,7 +154,7 @@ namespace DaldaRen.LUCDUXClient
             _insideHumidityLine.DataSource = null;
             _envHumidityLine.DataSource = null;
             _atomPressureLine.DataSource = null;
-            _engergyLine.DataSource = null;
+            _energyLine.DataSource = null;
 
             if (RawDatas != null && RawDatas.Collection.Count != 0)
             {
@@ -175,8 +175,8 @@ namespace DaldaRen.LUCDUXClient
                 ((ObservableDataSource<LidarRawData>)_atomPressureLine.DataSource).SetXYMapping(dt => new Point(Helper.ToPlotValue(dt.AcquiredAt), dt.AtomPressure));
                 // Energy is the only value scaled: each record's Energy is multiplied by
                 // EnergyFactor before plotting.
-                _engergyLine.DataSource = new ObservableDataSource<LidarRawData>(RawDatas.Collection) { };
-                ((ObservableDataSource<LidarRawData>)_engergyLine.DataSource).SetXYMapping(dt => new Point(Helper.ToPlotValue(dt.AcquiredAt), dt.Energy * EnergyFactor));
+                _energyLine.DataSource = new ObservableDataSource<LidarRawData>(RawDatas.Collection) { };
+                ((ObservableDataSource<LidarRawData>)_energyLine.DataSource).SetXYMapping(dt => new Point(Helper.ToPlotValue(dt.AcquiredAt), dt.Energy * EnergyFactor));
             }
         }
 
