@@ -486,8 +486,8 @@ namespace AreaUI
             _caculatedLoaded++;
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                // Assumes a begin event has already created _sampleLabel. If this event arrives first,
-                // _sampleLabel is still null here.
+                // Assumes a begin event has already created _sampleLabel. If this event arrives
+                // first, _sampleLabel is still null here.
                 _sampleLabel.Attributes["Info"] = string.Format("加载 ... {0}", _caculatedLoaded);
             }));
         }

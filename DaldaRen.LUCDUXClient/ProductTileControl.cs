@@ -36,8 +36,8 @@ namespace DaldaRen.LUCDUXClient
 
         public override void OnApplyTemplate()
         {
-            // The template must contain a TextBlock named tbxVersion. Otherwise versionText is null and
-            // setting Text throws.
+            // The template must contain a TextBlock named tbxVersion. Otherwise versionText is null
+            // and setting Text throws.
             var versionText = Template.FindName("tbxVersion", this) as TextBlock;
             // The entry assembly is the executable that started the process, so the version shown
             // is the application's, not this library's.

@@ -18,8 +18,8 @@ using DaldaRen.Tools;
 namespace LidarTerminal
 {
     /// <summary>
-    /// The server side of DaldaRen's IRemoterControlService: its name gives the same actions, and only
-    /// the operations that LANRemoter calls are declared.
+    /// The server side of DaldaRen's IRemoterControlService: its name gives the same actions, and
+    /// only the operations that LANRemoter calls are declared.
     /// </summary>
     [ServiceContract(Name = "IRemoterControlService", SessionMode = SessionMode.Required, CallbackContract = typeof(IRemoterControlServiceCallback))]
     public interface ITerminalService
